@@ -20,6 +20,8 @@ namespace VallaVan.Tests
         public readonly Queue<Func<Form, DialogResult>> Answers = new Queue<Func<Form, DialogResult>>();
         public readonly List<string> Seen = new List<string>();
         private readonly HashSet<Form> answered = new HashSet<Form>();
+        private Exception failure;
+        public ProgressForm Progress;
 
         public static string ProgramFolder
         {
@@ -38,6 +40,8 @@ namespace VallaVan.Tests
                 try
                 {
                     body(ui);
+                    if (ui.failure != null)
+                        throw ui.failure;
                 }
                 catch (Exception x)
                 {
@@ -70,17 +74,36 @@ namespace VallaVan.Tests
             return text != null ? (string)text.GetValue(form) : form.Text;
         }
 
+        /// <summary>
+        /// Answers the top modal window. A backup run is not answered from the queue: it is kept
+        /// in Progress and closed once it has finished.
+        /// </summary>
         private void Tick()
         {
-            foreach (Form form in ToList(Application.OpenForms))
+            Form form = ToList(Application.OpenForms).FindLast(f => f.Modal && f.Visible);
+            if (form == null || answered.Contains(form))
+                return;
+            DialogResult result = DialogResult.OK;
+            try
             {
-                if (!form.Modal || !form.Visible || answered.Contains(form))
-                    continue;
-                answered.Add(form);
-                Seen.Add(TextOf(form));
-                Assert.True(Answers.Count > 0, "unexpected window: " + TextOf(form));
-                form.DialogResult = Answers.Dequeue()(form);
+                Progress = form as ProgressForm ?? Progress;
+                if (form == Progress && Progress.btnCancel.Text != "Close")
+                    return;
+                if (form != Progress)
+                {
+                    if (Answers.Count == 0)
+                        throw new Exception("unexpected window: " + TextOf(form));
+                    result = Answers.Dequeue()(form);
+                }
             }
+            catch (Exception x)
+            {
+                failure = failure ?? x;
+                result = DialogResult.Cancel;
+            }
+            answered.Add(form);
+            Seen.Add(TextOf(form));
+            form.DialogResult = result;
         }
 
         /// <summary>Lets the message loop run until the condition holds.</summary>
@@ -114,6 +137,35 @@ namespace VallaVan.Tests
         public static void NoDataFile()
         {
             File.Delete(Path.Combine(ProgramFolder, "data.mdb"));
+        }
+
+        /// <summary>Starts the program on an empty task list, closing the About window it opens first.</summary>
+        public Form1 Start()
+        {
+            NoDataFile();
+            Answers.Enqueue(Ok);
+            return new Form1(new string[0]);
+        }
+
+        /// <summary>Runs one of Form1's menu handlers.</summary>
+        public static void Click(Form1 form, string handler)
+        {
+            typeof(Form1).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { null, EventArgs.Empty });
+        }
+
+        /// <summary>A new empty folder for the test.</summary>
+        public static string Folder()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "vallavan-test", Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            return folder;
+        }
+
+        public static string Write(string path, string text)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(path));
+            File.WriteAllText(path, text);
+            return path;
         }
     }
 }
