@@ -4,6 +4,7 @@ using System.Data;
 using System.IO;
 using System.Threading;
 using System.Windows.Forms;
+using MySqlConnector;
 using VallaVan.dataDataSetTableAdapters;
 
 namespace VallaVan
@@ -86,6 +87,9 @@ namespace VallaVan
                             break;
                         case "Delete":
                             DeleteTask(task);
+                            break;
+                        case "MySQL Backup":
+                            MySqlTask(task);
                             break;
                         default:
                             Log("Task type " + type + " is not run.");
@@ -254,6 +258,29 @@ namespace VallaVan
                 File.Delete(source);
             }
             Log("Deleted " + source);
+        }
+
+        /// <summary>Writes the whole database as an SQL script destination/database_yyyyMMdd_HHmmss.sql.</summary>
+        private void MySqlTask(System.Data.DataRow task)
+        {
+            string[] source = task["SOURCE"].ToString().Split(new string[] { " - " }, StringSplitOptions.None);
+            MySqlConnectionStringBuilder connection = new MySqlConnectionStringBuilder();
+            connection.Server = source[0];
+            connection.Database = source[1];
+            connection.UserID = source[2];
+            connection.Password = source[3] == "pass-empty" ? "" : source[3];
+            string file = Path.Combine(task["DESTINATION"].ToString(), source[1] + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".sql");
+            OnUi(() => lFile.Text = file);
+            Directory.CreateDirectory(task["DESTINATION"].ToString());
+            using (MySqlConnection conn = new MySqlConnection(connection.ConnectionString))
+            using (MySqlCommand command = new MySqlCommand())
+            using (MySqlBackup backup = new MySqlBackup(command))
+            {
+                command.Connection = conn;
+                conn.Open();
+                backup.ExportToFile(file);
+            }
+            Log("Saved database " + source[1] + " to " + file);
         }
 
         private static long Size(string path)
