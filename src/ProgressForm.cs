@@ -283,7 +283,7 @@ namespace VallaVan
             Log("Saved database " + source[1] + " to " + file);
         }
 
-        private static long Size(string path)
+        private static long FolderSize(string path)
         {
             if (File.Exists(path))
             {
@@ -304,7 +304,7 @@ namespace VallaVan
         {
             try
             {
-                lDestinationSize.Text = destination == "" ? "" : (Size(destination) / 1024.0).ToString("N1") + " KB in " + destination;
+                lDestinationSize.Text = destination == "" ? "" : (FolderSize(destination) / 1024.0).ToString("N1") + " KB in " + destination;
             }
             catch (IOException)
             {

@@ -1,7 +1,8 @@
 /*
  * Stand-in for the ShellLib wrapper of the Windows shell, which no package registry serves.
- * ShellExecute hands the file to the desktop's opener and, like the shell call, returns a
- * number above 32 when that worked and an error code when there is no opener.
+ * ShellExecute hands the file to the desktop's opener (xdg-open; Mono's own shell execute
+ * finds it but does not start it) and, like the shell call, returns a number above 32 when
+ * that worked and an error code when there is no opener.
  */
 using System;
 using System.Diagnostics;
@@ -16,9 +17,7 @@ namespace ShellLib
         {
             try
             {
-                ProcessStartInfo info = new ProcessStartInfo(lpFile.Replace('\\', '/'), lpParameters ?? "");
-                info.UseShellExecute = true;
-                Process.Start(info);
+                Process.Start(new ProcessStartInfo("xdg-open", "\"" + lpFile.Replace('\\', '/') + "\"") { UseShellExecute = false });
                 return 33;
             }
             catch (Exception)

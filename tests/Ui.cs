@@ -4,6 +4,7 @@ using System.IO;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
+using Mono.Data.Sqlite;
 using Xunit;
 
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -83,27 +84,29 @@ namespace VallaVan.Tests
             Form form = ToList(Application.OpenForms).FindLast(f => f.Modal && f.Visible);
             if (form == null || answered.Contains(form))
                 return;
-            DialogResult result = DialogResult.OK;
-            try
-            {
-                Progress = form as ProgressForm ?? Progress;
-                if (form == Progress && Progress.btnCancel.Text != "Close")
-                    return;
-                if (form != Progress)
-                {
-                    if (Answers.Count == 0)
-                        throw new Exception("unexpected window: " + TextOf(form));
-                    result = Answers.Dequeue()(form);
-                }
-            }
-            catch (Exception x)
-            {
-                failure = failure ?? x;
-                result = DialogResult.Cancel;
-            }
+            Progress = form as ProgressForm ?? Progress;
+            if (form == Progress && Progress.btnCancel.Text != "Close")
+                return;
             answered.Add(form);
             Seen.Add(TextOf(form));
-            form.DialogResult = result;
+            Func<Form, DialogResult> answer = form == Progress ? Ok : Answers.Count > 0 ? Answers.Dequeue() : null;
+            // Answered from the message loop, not from the timer, so that a window the answer
+            // opens is answered in turn.
+            form.BeginInvoke(new MethodInvoker(() =>
+            {
+                DialogResult result = DialogResult.Cancel;
+                try
+                {
+                    if (answer == null)
+                        throw new Exception("unexpected window: " + TextOf(form));
+                    result = answer(form);
+                }
+                catch (Exception x)
+                {
+                    failure = failure ?? x;
+                }
+                form.DialogResult = result;
+            }));
         }
 
         /// <summary>Lets the message loop run until the condition holds.</summary>
@@ -159,6 +162,43 @@ namespace VallaVan.Tests
             string folder = Path.Combine(Path.GetTempPath(), "vallavan-test", Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             return folder;
+        }
+
+        public static Xceed.Grid.GridControl Grid(Form1 form)
+        {
+            return (Xceed.Grid.GridControl)typeof(Form1).GetField("gridItems", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        public static DataGridView View(Form1 form)
+        {
+            return (DataGridView)Grid(form).Controls[0];
+        }
+
+        /// <summary>Gives the focus to a row of the task list, as a click on it does.</summary>
+        public static void Focus(Form1 form, Xceed.Grid.Row row)
+        {
+            DataGridView view = View(form);
+            foreach (DataGridViewRow r in view.Rows)
+                if (r.Tag == row)
+                    view.CurrentCell = r.Cells[1];
+        }
+
+        /// <summary>The rows of data.mdb for a query, each as its fields joined by "|".</summary>
+        public static List<string> Data(string sql)
+        {
+            List<string> rows = new List<string>();
+            using (SqliteConnection connection = new SqliteConnection("Data Source=" + Path.Combine(ProgramFolder, "data.mdb")))
+            {
+                connection.Open();
+                using (SqliteDataReader reader = new SqliteCommand(sql, connection).ExecuteReader())
+                    while (reader.Read())
+                    {
+                        object[] values = new object[reader.FieldCount];
+                        reader.GetValues(values);
+                        rows.Add(string.Join("|", values));
+                    }
+            }
+            return rows;
         }
 
         public static string Write(string path, string text)
