@@ -87,6 +87,9 @@ namespace VallaVan
                         case "Delete":
                             DeleteTask(task);
                             break;
+                        case "ZIP Compression":
+                            ZipTask(task);
+                            break;
                         default:
                             Log("Task type " + type + " is not run.");
                             break;
