@@ -91,6 +91,9 @@ namespace VallaVan
                         case "MySQL Backup":
                             MySqlTask(task);
                             break;
+                        case "ZIP Compression":
+                            ZipTask(task);
+                            break;
                         default:
                             Log("Task type " + type + " is not run.");
                             break;
