@@ -63,8 +63,8 @@ namespace Xceed.Grid
             set
             {
                 visible = value;
-                if (grid != null && grid.view.Columns.Count > Index)
-                    grid.view.Columns[Index].Visible = value;
+                if (grid != null && grid.view.Columns.Contains(FieldName))
+                    grid.view.Columns[FieldName].Visible = value;
             }
         }
         public void Initialize(string fieldName)
@@ -239,7 +239,7 @@ namespace Xceed.Grid
             properties = list.GetItemProperties(null);
             List<Column> ordered = new List<Column>(Columns);
             ordered.Sort((a, b) => a.VisibleIndex.CompareTo(b.VisibleIndex));
-            foreach (Column c in Columns)
+            foreach (Column c in ordered)
             {
                 PropertyDescriptor p = properties.Find(c.FieldName, true);
                 DataGridViewColumn vc = p != null && p.PropertyType == typeof(bool)
@@ -250,8 +250,6 @@ namespace Xceed.Grid
                 vc.Visible = c.Visible;
                 view.Columns.Add(vc);
             }
-            for (int i = 0; i < ordered.Count; i++)
-                view.Columns[ordered[i].Index].DisplayIndex = i;
             Rebuild();
         }
 
@@ -274,7 +272,7 @@ namespace Xceed.Grid
                     foreach (Column c in Columns)
                     {
                         row.Cells[c.Index].Value = Field(item, c.FieldName);
-                        vr.Cells[c.Index].Value = row.Cells[c.Index].Value;
+                        vr.Cells[c.FieldName].Value = row.Cells[c.Index].Value;
                     }
                     building = false;
                     return;
@@ -349,8 +347,8 @@ namespace Xceed.Grid
                     row.Index = DataRows.Count;
                     DataRows.Add(row);
                     object[] values = new object[Columns.Count];
-                    for (int i = 0; i < values.Length; i++)
-                        values[i] = row.Cells[i].Value;
+                    foreach (Column c in Columns)
+                        values[view.Columns[c.FieldName].Index] = row.Cells[c.Index].Value;
                     DataGridViewRow vr = view.Rows[view.Rows.Add(values)];
                     vr.Tag = row;
                     vr.Visible = !g.collapsed;
@@ -390,6 +388,11 @@ namespace Xceed.Grid
                 view.Rows[RowIndex(row)].Visible = !g.collapsed;
         }
 
+        private Cell CellOf(DataRow row, int viewColumn)
+        {
+            return row.Cells.Find(c => c.FieldName == view.Columns[viewColumn].Name);
+        }
+
         private void view_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell)
@@ -403,7 +406,7 @@ namespace Xceed.Grid
             DataRow row = view.Rows[e.RowIndex].Tag as DataRow;
             if (row == null)
                 return;
-            Cell cell = row.Cells[e.ColumnIndex];
+            Cell cell = CellOf(row, e.ColumnIndex);
             object value = view.Rows[e.RowIndex].Cells[e.ColumnIndex].Value ?? DBNull.Value;
             if (Equals(value, cell.Value))
                 return;
@@ -444,7 +447,7 @@ namespace Xceed.Grid
         {
             DataRow row = e.RowIndex >= 0 && e.ColumnIndex >= 0 ? view.Rows[e.RowIndex].Tag as DataRow : null;
             if (row != null)
-                row.Cells[e.ColumnIndex].OnDoubleClick();
+                CellOf(row, e.ColumnIndex).OnDoubleClick();
         }
 
         private void view_RowPostPaint(object sender, DataGridViewRowPostPaintEventArgs e)
