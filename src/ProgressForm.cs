@@ -87,6 +87,12 @@ namespace VallaVan
                         case "Delete":
                             DeleteTask(task);
                             break;
+                        case "FTP Backup":
+                            FtpDownloadTask(task);
+                            break;
+                        case "FTP Upload":
+                            FtpUploadTask(task);
+                            break;
                         default:
                             Log("Task type " + type + " is not run.");
                             break;
