@@ -91,6 +91,12 @@ namespace VallaVan
                         case "MySQL Backup":
                             MySqlTask(task);
                             break;
+                        case "FTP Backup":
+                            FtpDownloadTask(task);
+                            break;
+                        case "FTP Upload":
+                            FtpUploadTask(task);
+                            break;
                         case "ZIP Compression":
                             ZipTask(task);
                             break;
