@@ -1,10 +1,40 @@
+using System;
 using System.Windows.Forms;
 
 namespace VallaVan
 {
-    // PLACEHOLDER, to be written in full
-    public class FolderAddDialog : Form
+    public class FolderAddDialog : FileAddDialog
     {
-        public TextBox tbSource = new TextBox(), tbDestination = new TextBox(), tbPriority = new TextBox(), tbTaskName = new TextBox(); public RadioButton rbOverwrite = new RadioButton(), rbRename = new RadioButton(), rbAsk = new RadioButton(), rbAlways = new RadioButton(), rbNewer = new RadioButton(), rbBigger = new RadioButton();
+        public FolderAddDialog()
+        {
+            InitializeComponent();
+        }
+
+        protected override void btnBrowseSource_Click(object sender, EventArgs e)
+        {
+            using (FolderBrowserDialog d = new FolderBrowserDialog())
+            {
+                d.SelectedPath = tbSource.Text;
+                if (d.ShowDialog(this) == DialogResult.OK)
+                {
+                    tbSource.Text = d.SelectedPath;
+                }
+            }
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            // 
+            // lSource
+            // 
+            this.lSource.Text = "Source folder";
+            // 
+            // FolderAddDialog
+            // 
+            this.Name = "FolderAddDialog";
+            this.Text = "Add folder copy task";
+            this.ResumeLayout(false);
+        }
     }
 }
