@@ -81,10 +81,11 @@ namespace VallaVan.Tests
         /// </summary>
         private void Tick()
         {
-            Form form = ToList(Application.OpenForms).FindLast(f => f.Modal && f.Visible);
+            List<Form> forms = ToList(Application.OpenForms);
+            Progress = (ProgressForm)forms.FindLast(f => f is ProgressForm && f.Visible) ?? Progress;
+            Form form = forms.FindLast(f => f.Modal && f.Visible);
             if (form == null || answered.Contains(form))
                 return;
-            Progress = form as ProgressForm ?? Progress;
             if (form == Progress && Progress.btnCancel.Text != "Close")
                 return;
             answered.Add(form);
