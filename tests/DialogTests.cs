@@ -1,10 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Data;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
-using Mono.Data.Sqlite;
 using Xunit;
 
 namespace VallaVan.Tests
@@ -12,18 +11,11 @@ namespace VallaVan.Tests
     public class DialogTests
     {
         private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-        private const string AddFile = "přidatPoložky", Change = "changeCurrentTask", Options = "eNGProgramOptions";
-
-        private static Form1 Start(Ui ui)
-        {
-            Ui.NoDataFile();
-            ui.Answers.Enqueue(Ui.Ok);
-            return new Form1(new string[0]);
-        }
+        private const string AddFile = "přidatPoložky", Options = "eNGProgramOptions";
 
         private static void Call(Form1 form, string handler)
         {
-            typeof(Form1).GetMethod(handler + "ToolStripMenuItem_Click", Hidden).Invoke(form, new object[] { null, EventArgs.Empty });
+            Ui.Click(form, handler + "ToolStripMenuItem_Click");
         }
 
         private static void Answer<T>(Ui ui, Action<T> fill, DialogResult result = DialogResult.OK) where T : Form
@@ -33,31 +25,24 @@ namespace VallaVan.Tests
 
         private static string[] Rows()
         {
-            DataTable t = new DataTable();
-            using (SqliteConnection c = new SqliteConnection("Data Source=" + Path.Combine(Ui.ProgramFolder, "data.mdb")))
-                new SqliteDataAdapter("SELECT * FROM ITEMS ORDER BY ID", c).Fill(t);
-            return Array.ConvertAll(t.Select(), r => string.Join("|", r.ItemArray));
-        }
-
-        private static DataGridView Grid(Form1 form)
-        {
-            return (DataGridView)((Control)typeof(Form1).GetField("gridItems", Hidden).GetValue(form)).Controls[0];
+            return Ui.Data("SELECT * FROM ITEMS ORDER BY ID").ToArray();
         }
 
         private static DataGridViewRow GridRow(Form1 form, int id)
         {
-            foreach (DataGridViewRow r in Grid(form).Rows)
+            foreach (DataGridViewRow r in Ui.View(form).Rows)
                 if (r.Tag is Xceed.Grid.DataRow && ((Xceed.Grid.DataRow)r.Tag).Cells[0].Value.Equals(id))
                     return r;
             return null;
         }
 
+        /// <summary>Double-clicks each task in turn, which opens its change dialog.</summary>
         private static void ChangeEach(Form1 form, int count)
         {
             for (int id = 1; id <= count; id++)
             {
-                Grid(form).CurrentCell = GridRow(form, id).Cells[2];
-                Call(form, Change);
+                Ui.View(form).CurrentCell = GridRow(form, id).Cells[2];
+                typeof(DataGridView).GetMethod("OnCellDoubleClick", Hidden).Invoke(Ui.View(form), new object[] { new DataGridViewCellEventArgs(2, GridRow(form, id).Index) });
             }
         }
 
@@ -81,7 +66,7 @@ namespace VallaVan.Tests
         /// <summary>Runs an add handler on an empty list, filling and confirming its dialog; returns the dialog's fields as it opened.</summary>
         private static string Add<T>(Ui ui, string handler, Action<T> fill) where T : Form
         {
-            Form1 form = Start(ui);
+            Form1 form = ui.Start();
             string shown = null;
             Answer<T>(ui, d => { shown = Fields(d); fill(d); });
             Call(form, handler);
@@ -199,7 +184,7 @@ namespace VallaVan.Tests
         {
             Ui.Run(ui =>
             {
-                Form1 form = Start(ui);
+                Form1 form = ui.Start();
                 foreach (string handler in new[] { AddFile, "přidatSložku", "eNGAddMySQLDatabaseBackup",
                     "eNGAddFTPFolderBackup", "addFTPUploadTask", "addZIPBackupTa", "addDeleteTask" })
                 {
@@ -216,7 +201,7 @@ namespace VallaVan.Tests
         {
             Ui.Run(ui =>
             {
-                Form1 form = Start(ui);
+                Form1 form = ui.Start();
                 string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "vv-folder")).FullName;
                 form.UlozData(true, "/tmp/none.txt", "/tmp/d1", false, true, false, "4", "Copy", "file", "newer", "");
                 form.UlozData(true, dir, "/tmp/d2", false, false, true, "6", "Copy", "folder", "bigger", "");
@@ -237,7 +222,7 @@ namespace VallaVan.Tests
         {
             Ui.Run(ui =>
             {
-                Form1 form = Start(ui);
+                Form1 form = ui.Start();
                 form.UlozData(true, "h1 * u1 * p1 * /r1 * 2121", "/tmp/l1", false, true, false, "1", "FTP Backup", "down", "newer", "");
                 form.UlozData(true, "/tmp/l2", "h2 * u2 * pass-empty * /r2 * 21", false, false, true, "2", "FTP Upload", "up", "bigger", "");
                 form.UlozData(true, "db.host - shop - root - secret", "/tmp/sql", false, false, false, "3", "MySQL Backup", "db", null, "");
@@ -257,7 +242,7 @@ namespace VallaVan.Tests
         {
             Ui.Run(ui =>
             {
-                Form1 form = Start(ui);
+                Form1 form = ui.Start();
                 form.UlozData(true, "/tmp/src", "/tmp/b.zip", false, true, false, "8", "ZIP Compression", "zip", "bigger", "spanning * 700 * KB * default * weekly run * maximum * BZip2 * secret * AES * 256 * delete");
                 form.UlozData(true, "/tmp/src2", "/tmp/c.zip", true, false, false, "9", "ZIP Compression", "", "newer", "no-spanning * 0 * MB * default *  * none * Stored * empty-password * Compatible * 128 * confirm");
                 string[] before = Rows();
@@ -274,10 +259,10 @@ namespace VallaVan.Tests
         {
             Ui.Run(ui =>
             {
-                Form1 form = Start(ui);
+                Form1 form = ui.Start();
                 for (int i = 1; i <= 3; i++)
                     form.UlozData(true, "/tmp/s" + i, "/tmp/old", true, false, false, "5", "Copy", "", "always", "");
-                Grid(form).ClearSelection();
+                Ui.View(form).ClearSelection();
                 GridRow(form, 1).Selected = true;
                 GridRow(form, 3).Selected = true;
                 Answer<Form>(ui, f => ((FolderBrowserDialog)f.GetType().GetField("owner", Hidden).GetValue(f)).SelectedPath = "/tmp/new");
@@ -301,7 +286,7 @@ namespace VallaVan.Tests
                         d.tbDefaultDestination.Text = "/tmp/backups"; d.tbDefaultPriority.Text = "12"; d.tbDestinationSizeUpdate.Text = "500";
                         d.AcceptButton.PerformClick();
                     }));
-                    Form1 next = Start(ui);
+                    Form1 next = ui.Start();
                     List<string> shown = Record(ui, 2, DialogResult.Cancel);
                     Call(next, Options);
                     Call(next, AddFile);
