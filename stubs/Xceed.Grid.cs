@@ -20,20 +20,18 @@ namespace Xceed.Grid
         public static string LicenseKey { get; set; }
     }
 
-    public enum SortDirection { None, Ascending, Descending }
+    public enum SortDirection { None }
 
     public delegate void CellValidationErrorEventHandler(object sender, CellValidationErrorEventArgs e);
     public delegate void ValueChangingEventHandler(object sender, ValueChangingEventArgs e);
 
     public class CellValidationErrorEventArgs : EventArgs
     {
-        public CellValidationErrorEventArgs(object value, Exception exception)
+        public CellValidationErrorEventArgs(object value)
         {
             Value = value;
-            Exception = exception;
         }
         public object Value { get; private set; }
-        public Exception Exception { get; private set; }
         public bool CancelEdit { get; set; }
     }
 
@@ -428,9 +426,9 @@ namespace Xceed.Grid
                     cell.Value = args.NewValue;
                 }
             }
-            catch (Exception x)
+            catch (Exception)
             {
-                cell.OnValidationError(new CellValidationErrorEventArgs(args.NewValue, x));
+                cell.OnValidationError(new CellValidationErrorEventArgs(args.NewValue));
             }
             editing = false;
             building = true;

@@ -42,6 +42,7 @@ namespace VallaVan.Tests
                 form.UlozData(true, Host + " - " + database + " - " + User + " - " + Password, to, false, false, false, "10", "MySQL Backup", "", null, "");
                 Ui.Click(form, "spustitKopírováníToolStripMenuItem_Click");
                 Assert.Contains("KB", ui.Progress.lDestinationSize.Text);
+                Assert.Contains(ui.Progress.lbLog.Items.Cast<string>(), l => l.StartsWith("Saved database " + database));
                 form.Close();
             });
             string script = Directory.GetFiles(to).Single();
