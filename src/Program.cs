@@ -10,7 +10,11 @@ namespace VallaVan
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
-            Application.Run(new Form1(args));
+            Form1 form = new Form1(args);
+            if (!form.IsDisposed)
+            {
+                Application.Run(form);
+            }
         }
     }
 }

@@ -29,6 +29,10 @@ namespace VallaVan
 
         private void FtpDownloadFolder(System.Data.DataRow task, FtpClient client, string folder, string target)
         {
+            if (cancel)
+            {
+                return;
+            }
             Directory.CreateDirectory(target);
             foreach (FtpListItem item in client.GetListing(folder))
             {
@@ -97,6 +101,10 @@ namespace VallaVan
 
         private void FtpUploadFolder(System.Data.DataRow task, FtpClient client, string source, string target)
         {
+            if (cancel)
+            {
+                return;
+            }
             client.CreateDirectory(target);
             foreach (string file in Directory.GetFiles(source))
             {

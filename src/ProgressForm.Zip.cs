@@ -17,11 +17,7 @@ namespace VallaVan
         {
             string source = task["SOURCE"].ToString().TrimEnd('\\', '/');
             string target = task["DESTINATION"].ToString();
-            string[] options = task["OPTIONS"].ToString().Split("*".ToCharArray());
-            for (int i = 0; i < options.Length; i++)
-            {
-                options[i] = options[i].Trim();
-            }
+            string[] options = task["OPTIONS"].ToString().Split(new[] { " * " }, StringSplitOptions.None);
             if (!Directory.Exists(source))
             {
                 throw new DirectoryNotFoundException("Source " + source + " was not found.");

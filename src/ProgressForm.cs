@@ -207,6 +207,10 @@ namespace VallaVan
 
         private void CopyFolder(System.Data.DataRow task, string source, string target)
         {
+            if (cancel)
+            {
+                return;
+            }
             Directory.CreateDirectory(target);
             foreach (string file in Directory.GetFiles(source))
             {

@@ -176,6 +176,7 @@ namespace Xceed.Grid
             view.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             view.MultiSelect = true;
             view.CurrentCellDirtyStateChanged += view_CurrentCellDirtyStateChanged;
+            view.CellContentClick += view_CellContentClick;
             view.CellValueChanged += view_CellValueChanged;
             view.CellDoubleClick += view_CellDoubleClick;
             view.RowPostPaint += view_RowPostPaint;
@@ -394,6 +395,13 @@ namespace Xceed.Grid
         private void view_CurrentCellDirtyStateChanged(object sender, EventArgs e)
         {
             if (view.IsCurrentCellDirty && view.CurrentCell is DataGridViewCheckBoxCell)
+                view.CommitEdit(DataGridViewDataErrorContexts.Commit);
+        }
+
+        /// <summary>Mono toggles a check box on a click without raising CurrentCellDirtyStateChanged.</summary>
+        private void view_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (view.CurrentCell is DataGridViewCheckBoxCell)
                 view.CommitEdit(DataGridViewDataErrorContexts.Commit);
         }
 

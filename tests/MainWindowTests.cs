@@ -1,6 +1,8 @@
 using System;
+using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using Microsoft.Win32;
 using Mono.Data.Sqlite;
@@ -89,10 +91,20 @@ namespace VallaVan.Tests
             {
                 Form1 form = ui.Start();
                 form.UlozData(true, "/a", "/b", true, false, false, "55", "Copy", "task", "always", "");
-                DataGridViewRow row = Ui.View(form).Rows.Cast<DataGridViewRow>().Single(r => r.Tag is Xceed.Grid.DataRow);
-                row.Cells[1].Value = false;
+                DataGridView view = Ui.View(form);
+                DataGridViewRow row = view.Rows.Cast<DataGridViewRow>().Single(r => r.Tag is Xceed.Grid.DataRow);
+                // A mouse click on the Active box, as Mono's message loop hands it to the grid.
+                Action click = () =>
+                {
+                    Application.DoEvents();
+                    Rectangle box = view.GetCellDisplayRectangle(1, row.Index, false);
+                    MouseEventArgs e = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+                    foreach (string handler in new[] { "OnMouseDown", "OnClick", "OnMouseClick", "OnMouseUp" })
+                        typeof(DataGridView).GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic, null, new[] { handler == "OnClick" ? typeof(EventArgs) : typeof(MouseEventArgs) }, null).Invoke(view, new object[] { e });
+                };
+                click();
                 Assert.Equal(new[] { "False" }, Ui.Data("SELECT ACTIVE FROM ITEMS"));
-                row.Cells[1].Value = true;
+                click();
                 Assert.Equal(new[] { "True" }, Ui.Data("SELECT ACTIVE FROM ITEMS"));
                 Assert.Equal(true, Ui.Grid(form).DataRows[0].Cells[1].Value);
                 form.Close();

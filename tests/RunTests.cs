@@ -156,6 +156,7 @@ namespace VallaVan.Tests
                 Ui.Write(Path.Combine(from, "many", i + ".txt"), "new");
                 Ui.Write(Path.Combine(to, "many", i + ".txt"), "old");
             }
+            Ui.Write(Path.Combine(from, "many", "sub", "x.txt"), "x");
             Ui.Run(ui =>
             {
                 Form1 form = ui.Start();
@@ -167,6 +168,7 @@ namespace VallaVan.Tests
                 });
                 Ui.Click(form, "spustitKopírováníToolStripMenuItem_Click");
                 Assert.Equal(new[] { "new", "old", "old", "old", "old" }, Directory.GetFiles(Path.Combine(to, "many")).Select(File.ReadAllText).OrderBy(t => t));
+                Assert.False(Directory.Exists(Path.Combine(to, "many", "sub")));
                 Assert.Equal("Cancelled.", Log(ui).Last());
                 form.Close();
             });

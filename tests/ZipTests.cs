@@ -57,12 +57,12 @@ namespace VallaVan.Tests
             {
                 string from = Tree(), zip = Path.Combine(Ui.Folder(), "new", "backup.zip");
                 Form1 form = ui.Start();
-                Add(form, from, zip, "no-spanning * 0 * MB * default * Monday backup * normal * Deflated * empty-password * No encryption * 128 * update");
+                Add(form, from, zip, "no-spanning * 0 * MB * default * Mon*Fri backup * normal * Deflated * empty-password * No encryption * 128 * update");
                 Assert.Contains(Start(ui, form), l => l.StartsWith("Added") && l.Contains("c.txt"));
                 using (ZipFile file = ZipFile.Read(zip))
                 {
                     Assert.Equal(new[] { "a.txt", "sub/b.txt", "sub/deep/c.txt" }, file.EntryFileNames.OrderBy(n => n));
-                    Assert.Equal("Monday backup", file.Comment);
+                    Assert.Equal("Mon*Fri backup", file.Comment);
                     Assert.All(file, e => Assert.Equal(EncryptionAlgorithm.None, e.Encryption));
                     Assert.Equal(CompressionMethod.Deflate, file["sub/deep/c.txt"].CompressionMethod);
                 }
