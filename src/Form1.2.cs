@@ -150,7 +150,7 @@ namespace VallaVan
                 iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[row].Cells[colID.Index].Value.ToString());
                 System.Data.DataRow r = (iTEMSBindingSource.Current as DataRowView).Row; 
                 r.BeginEdit();
-                r["ACTIVE"] = e.NewValue;
+                r[fieldname] = e.NewValue;
                 r.EndEdit();
                 iTEMSTableAdapter.Update(dataDataSet);
             }
@@ -413,8 +413,9 @@ namespace VallaVan
                 }
                 pForm.ShowDialog();                
             }
-            catch
+            catch (Exception x)
             {
+                MessageBox.Show(x.Message);
             }
             this.Show();
         }
@@ -432,6 +433,7 @@ namespace VallaVan
             try
             {
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(culture);
+                MyUtils.MyUtils.SetSettings("Language", "Default", culture);
             }
             catch
             {
@@ -481,14 +483,18 @@ namespace VallaVan
         public void VymazData(string aID)
         {
             string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\data.mdb";
-            OleDbConnection connection = new OleDbConnection(connectionString);
-            connection.Open();
-            string sql = "DELETE FROM ITEMS WHERE ID = ?";
-            OleDbCommand command = new OleDbCommand(sql, connection);
-            command.Parameters.AddWithValue("@ID", aID);
-            OleDbDataReader reader = command.ExecuteReader();
-            reader.Close();
-            connection.Close();
+            using (OleDbConnection connection = new OleDbConnection(connectionString))
+            {
+                connection.Open();
+                string sql = "DELETE FROM ITEMS WHERE ID = ?";
+                using (OleDbCommand command = new OleDbCommand(sql, connection))
+                {
+                    command.Parameters.AddWithValue("@ID", aID);
+                    OleDbDataReader reader = command.ExecuteReader();
+                    reader.Close();
+                }
+                connection.Close();
+            }
         }
 
 
@@ -555,7 +561,7 @@ namespace VallaVan
                 string Pass = "";
                 if (d.tbPassword.Text != "")
                 {
-                    Pass = d.tbPassword.Text;
+                    Pass = MyUtils.MyUtils.Protect(d.tbPassword.Text);
                 }
                 else
                 {
@@ -580,7 +586,7 @@ namespace VallaVan
                 User = f1.tbUser.Text;
                 if (f1.tbPass.Text != "")
                 {
-                    Password = f1.tbPass.Text;
+                    Password = MyUtils.MyUtils.Protect(f1.tbPass.Text);
                 }
                 else
                 {

@@ -76,6 +76,7 @@ namespace VallaVan
 						newRow.EndEdit();
 						iTEMSTableAdapter.Update(this.dataDataSet);
 					}
+					tmpForm.Dispose();
 				} // is a file and not a directory
 				else
 				{
@@ -134,6 +135,7 @@ namespace VallaVan
 						newRow.EndEdit();
 						iTEMSTableAdapter.Update(this.dataDataSet);
 					}
+					tmpForm.Dispose();
 				}
 			}
 			/* END FILE or FOLDER COPY */
@@ -154,7 +156,7 @@ namespace VallaVan
 					string tmpPort = tmpString;
 					
 					tmpForm.tbUser.Text = tmpUser;
-					tmpForm.tbPass.Text = tmpPass;
+					tmpForm.tbPass.Text = MyUtils.MyUtils.Unprotect(tmpPass);
 					tmpForm.tbHost.Text = tmpHost;
 					tmpForm.tbFolder.Text = tmpFolder;
 					tmpForm.tbPort.Text = tmpPort;
@@ -192,7 +194,7 @@ namespace VallaVan
 						tmpUser = tmpForm.tbUser.Text;
 						if(tmpForm.tbPass.Text != "")
 						{
-							tmpPass = tmpForm.tbPass.Text;
+							tmpPass = MyUtils.MyUtils.Protect(tmpForm.tbPass.Text);
 						}
 						else
 						{
@@ -224,6 +226,7 @@ namespace VallaVan
 						newRow.EndEdit();
 						iTEMSTableAdapter.Update(this.dataDataSet);
 					}//end if
+					tmpForm.Dispose();
 			}//end if
 			/* END FTP BACKUP */
 			
@@ -243,7 +246,7 @@ namespace VallaVan
 				string tmpPort = tmpString;
 				
 				tmpForm.tbUser.Text = tmpUser;
-				tmpForm.tbPass.Text = tmpPass;
+				tmpForm.tbPass.Text = MyUtils.MyUtils.Unprotect(tmpPass);
 				tmpForm.tbHost.Text = tmpHost;
 				tmpForm.tbFolder.Text = tmpFolder;
 				tmpForm.tbPort.Text = tmpPort;
@@ -284,7 +287,7 @@ namespace VallaVan
 					tmpUser = tmpForm.tbUser.Text;
 					if(tmpForm.tbPass.Text != "")
 					{
-						tmpPass = tmpForm.tbPass.Text;
+						tmpPass = MyUtils.MyUtils.Protect(tmpForm.tbPass.Text);
 					}
 					else
 					{
@@ -316,6 +319,7 @@ namespace VallaVan
 					newRow.EndEdit();
 					iTEMSTableAdapter.Update(this.dataDataSet);
 				}//end if
+				tmpForm.Dispose();
 			}//end if
 			/* ENDFTP UPLOAD */
 
@@ -335,7 +339,7 @@ namespace VallaVan
 					tmpForm.tbDatabaseName.Text = tmpDatabase;
 					tmpForm.tbDestination.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colDESTINATION.Index].Value.ToString();
 					tmpForm.tbHost.Text = tmpHost;
-					tmpForm.tbPassword.Text = tmpPassword;
+					tmpForm.tbPassword.Text = MyUtils.MyUtils.Unprotect(tmpPassword);
 					tmpForm.tbUserName.Text = tmpUsername;
 					tmpForm.tbPriority.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colPRIORITY.Index].Value.ToString();
 					tmpForm.tbTaskName.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKNAME.Index].Value.ToString();
@@ -350,7 +354,7 @@ namespace VallaVan
 						tmpUsername = tmpForm.tbUserName.Text;
 						if(tmpForm.tbPassword.Text != "")
 						{
-							tmpPassword = tmpForm.tbPassword.Text;
+							tmpPassword = MyUtils.MyUtils.Protect(tmpForm.tbPassword.Text);
 						}
 						else
 						{
@@ -366,6 +370,7 @@ namespace VallaVan
 						newRow.EndEdit();
 						iTEMSTableAdapter.Update(this.dataDataSet);
 					}//end if
+					tmpForm.Dispose();
 			}//end if
 			/* END MYSQL BACKUP*/
 			/* DELETE */
@@ -389,6 +394,7 @@ namespace VallaVan
 					newRow.EndEdit();
 					iTEMSTableAdapter.Update(this.dataDataSet);
 				}
+				tmpForm.Dispose();
 			}
 			/* END DELETE */
 			
@@ -424,7 +430,7 @@ namespace VallaVan
 					tmpForm.rbBigger.Checked = true;
 				}
 				
-				string[] arrOptions = newRow["OPTIONS"].ToString().Split("*".ToCharArray());
+				string[] arrOptions = newRow["OPTIONS"].ToString().Split(new string[] { " * " }, StringSplitOptions.None);
 				try{
 					tmpForm.AllowSpanning.Checked = (arrOptions[0].ToString().Trim() == "spanning")?true:false;
 					tmpForm.SplitSize.Text = arrOptions[1].ToString().Trim();
@@ -433,7 +439,7 @@ namespace VallaVan
 					tmpForm.Comment.Text = arrOptions[4].ToString().Trim();
 					tmpForm.CompressionLevel.Text = arrOptions[5].ToString().Trim();
 					tmpForm.CompressionMethod.Text = arrOptions[6].ToString().Trim();
-					tmpForm.EncryptionPassword.Text = arrOptions[7].ToString().Trim();
+					tmpForm.EncryptionPassword.Text = MyUtils.MyUtils.Unprotect(arrOptions[7].ToString().Trim());
 					tmpForm.EncryptionMethod.Text = arrOptions[8].ToString().Trim();
 					tmpForm.EncryptionStrength.Text = arrOptions[9].ToString().Trim();
 					
@@ -476,7 +482,7 @@ namespace VallaVan
 					}
 					
 					string tmpSp = (tmpForm.AllowSpanning.Checked == true)?"spanning":"no-spanning";
-					string tmpPw = (tmpForm.EncryptionPassword.Text.Length == 0)?"empty-password":tmpForm.EncryptionPassword.Text;
+					string tmpPw = (tmpForm.EncryptionPassword.Text.Length == 0)?"empty-password":MyUtils.MyUtils.Protect(tmpForm.EncryptionPassword.Text);
 					string tmpOwr = "update";
 					if(tmpForm.rbUpdate.Checked == true)
 					{
@@ -497,6 +503,7 @@ namespace VallaVan
 					newRow.EndEdit();
 					iTEMSTableAdapter.Update(this.dataDataSet);
 				}
+				tmpForm.Dispose();
 			}
 	    	/* END ZIP COMPRESSION*/
 		}

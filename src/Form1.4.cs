@@ -79,6 +79,7 @@ namespace VallaVan
                 // the third flag slot, the one the other tasks use for "ask".
                 UlozData(true, form.tbSource.Text, null, false, false, form.cbConfDel.Checked, form.tbPriority.Text, "Delete", form.tbTaskname.Text, null, "");
             }
+            form.Dispose();
         }
 
         private void addFTPUploadTaskToolStripMenuItem_Click(object sender, EventArgs e)
@@ -98,7 +99,7 @@ namespace VallaVan
                 sUser = form.tbUser.Text;
                 // An empty password becomes "pass-empty", so the joined connection string never
                 // has an empty password field.
-                if (form.tbPass.Text != "") sPass = form.tbPass.Text;
+                if (form.tbPass.Text != "") sPass = MyUtils.MyUtils.Protect(form.tbPass.Text);
                 else sPass = "pass-empty";
                 string sPort = form.tbPort.Text;
                 string sUpladMode = "always";
@@ -122,6 +123,7 @@ namespace VallaVan
                     sUpladMode, "");
 
             }
+            form.Dispose();
         }
          private void addZIPBackupTaToolStripMenuItem_Click(object sender, EventArgs e)
         {
@@ -133,14 +135,14 @@ namespace VallaVan
 
             form.Priority.Text = this.DefaultPriority;
             // Cancel ends here and nothing is saved. Any other result adds the task.
-            if (form.ShowDialog() == DialogResult.Cancel) return;
+            if (form.ShowDialog() == DialogResult.Cancel) { form.Dispose(); return; }
             string sUpladMode = "always";
             if (form.rbAlways.Checked) sUpladMode = "always";
             else if (form.rbNewer.Checked) sUpladMode = "newer";
             else if (form.rbBigger.Checked) sUpladMode = "bigger";
 
             string spanning = form.AllowSpanning.Checked ? "spanning" : "no-spanning";
-            string sPassword = form.EncryptionPassword.Text.Length == 0 ? "empty-password" : form.EncryptionPassword.Text;
+            string sPassword = form.EncryptionPassword.Text.Length == 0 ? "empty-password" : MyUtils.MyUtils.Protect(form.EncryptionPassword.Text);
             string sZIPChangedFilesMode = "update";
             if (form.rbUpdate.Checked) sZIPChangedFilesMode = "update";
             else if (form.rbDelete.Checked) sZIPChangedFilesMode = "delete";
@@ -167,7 +169,7 @@ namespace VallaVan
             UlozData(Enable, Source, sDestination, bOverwrite, bRename, bAsk,
                 Priority, TaskType, MyName, UploadMode,
                 other);
-            
+            form.Dispose();
         }
 
         protected override void Dispose(bool disposing)

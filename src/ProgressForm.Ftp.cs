@@ -11,7 +11,8 @@ namespace VallaVan
         {
             string[] parts = login.Split(new[] { " * " }, StringSplitOptions.None);
             folder = parts[3];
-            FtpClient client = new FtpClient(parts[0], parts[1], parts[2] == "pass-empty" ? "" : parts[2], int.Parse(parts[4]));
+            string password = MyUtils.MyUtils.Unprotect(parts[2]);
+            FtpClient client = new FtpClient(parts[0], parts[1], password == "pass-empty" ? "" : password, int.Parse(parts[4]));
             client.Connect();
             return client;
         }

@@ -18,6 +18,7 @@ namespace VallaVan
             string source = task["SOURCE"].ToString().TrimEnd('\\', '/');
             string target = task["DESTINATION"].ToString();
             string[] options = task["OPTIONS"].ToString().Split(new[] { " * " }, StringSplitOptions.None);
+            options[7] = MyUtils.MyUtils.Unprotect(options[7]);
             if (!Directory.Exists(source))
             {
                 throw new DirectoryNotFoundException("Source " + source + " was not found.");

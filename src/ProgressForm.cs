@@ -281,7 +281,8 @@ namespace VallaVan
             connection.Server = source[0];
             connection.Database = source[1];
             connection.UserID = source[2];
-            connection.Password = source[3] == "pass-empty" ? "" : source[3];
+            string password = MyUtils.MyUtils.Unprotect(source[3]);
+            connection.Password = password == "pass-empty" ? "" : password;
             string file = Path.Combine(task["DESTINATION"].ToString(), source[1] + "_" + DateTime.Now.ToString("yyyyMMdd_HHmmss") + ".sql");
             OnUi(() => lFile.Text = file);
             Directory.CreateDirectory(task["DESTINATION"].ToString());

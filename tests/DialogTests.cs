@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Xunit;
 
@@ -26,6 +27,12 @@ namespace VallaVan.Tests
         private static string[] Rows()
         {
             return Ui.Data("SELECT * FROM ITEMS ORDER BY ID").ToArray();
+        }
+
+        /// <summary>The rows with each stored password decrypted.</summary>
+        private static string[] ClearRows()
+        {
+            return Rows().Select(r => Regex.Replace(r, "[A-Za-z0-9+/]{20,}=*", m => MyUtils.MyUtils.Unprotect(m.Value))).ToArray();
         }
 
         private static DataGridViewRow GridRow(Form1 form, int id)
@@ -126,7 +133,8 @@ namespace VallaVan.Tests
                     d.tbDestination.Text = "/tmp/ftp"; d.tbTaskName.Text = "down"; d.tbPriority.Text = "9"; d.rbQuery.Checked = true; d.rbBigger.Checked = true;
                 }));
                 Assert.Equal("Destination", label);
-                Assert.Equal(new[] { "1|True|ftp.example.com * u * p * /pub * 2121|/tmp/ftp|False|False|True|9|down|FTP Backup|bigger|" }, Rows());
+                Assert.Equal(new[] { "1|True|ftp.example.com * u * p * /pub * 2121|/tmp/ftp|False|False|True|9|down|FTP Backup|bigger|" }, ClearRows());
+                Assert.DoesNotContain(" p ", Rows()[0]);
             });
         }
 
@@ -162,7 +170,8 @@ namespace VallaVan.Tests
                     d.rbAsk.Checked = true; d.rbNewer.Checked = true; d.rbConfirmDelete.Checked = true;
                 }));
                 Assert.Equal("C:\\MyBackup", initialDir);
-                Assert.Equal(new[] { "1|True|/tmp/src|/tmp/b.zip|False|False|True|3|zip|ZIP Compression|newer|spanning * 2000 * KB * default * nightly * maximum * BZip2 * pw * AES * 256 * confirm" }, Rows());
+                Assert.Equal(new[] { "1|True|/tmp/src|/tmp/b.zip|False|False|True|3|zip|ZIP Compression|newer|spanning * 2000 * KB * default * nightly * maximum * BZip2 * pw * AES * 256 * confirm" }, ClearRows());
+                Assert.DoesNotContain(" pw ", Rows()[0]);
             });
         }
 
@@ -233,7 +242,8 @@ namespace VallaVan.Tests
                 Assert.Equal(new[] { "Add FTP download task|h1|2121|u1|p1|/r1|/tmp/l1|down|1|False|True|False|False|True|False",
                     "Add FTP Upload task|h2|21|u2|pass-empty|/r2|/tmp/l2|up|2|False|False|True|False|False|True",
                     "Add MySQL database backup|db.host|shop|root|secret|/tmp/sql|db|3", "Add delete task|/tmp/old|del|4|True" }, shown);
-                Assert.Equal(before, Rows());
+                Assert.Equal(before, ClearRows());
+                Assert.DoesNotContain(Rows(), r => r.Contains(" p1 ") || r.Contains("secret"));
             });
         }
 
@@ -250,7 +260,8 @@ namespace VallaVan.Tests
                 ChangeEach(form, 2);
                 Assert.Equal(new[] { "Add ZIP compression task|/tmp/src|/tmp/b.zip|zip|8|weekly run|True|700|KB|default|maximum|BZip2|secret|AES|256|False|True|False|False|False|True|False|True|False",
                     "Add ZIP compression task|/tmp/src2|/tmp/c.zip||9||False|0|MB|default|none|Stored|empty-password|Compatible|128|True|False|False|False|True|False|False|False|True" }, shown);
-                Assert.Equal(before, Rows());
+                Assert.Equal(before, ClearRows());
+                Assert.DoesNotContain("secret", Rows()[0]);
             });
         }
 

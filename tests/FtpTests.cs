@@ -39,7 +39,7 @@ namespace VallaVan.Tests
                 Ui.Write(Path.Combine(server, "sub", "b.txt"), "bb");
                 string renamed = Ui.Folder(), newer = Ui.Folder();
                 Form1 form = ui.Start();
-                form.UlozData(true, Login("/" + dir + "/data"), renamed, false, true, false, "10", "FTP Backup", "", "always", "");
+                form.UlozData(true, Login("/" + dir + "/data", MyUtils.MyUtils.Protect(Env("PASSWORD"))), renamed, false, true, false, "10", "FTP Backup", "", "always", "");
                 form.UlozData(true, Login("/" + dir + "/data"), newer, true, false, false, "20", "FTP Backup", "", "newer", "");
                 Ui.Click(form, Start);
                 Assert.Equal("a", File.ReadAllText(Path.Combine(renamed, "data", "a.txt")));

@@ -39,7 +39,14 @@ namespace VallaVan.Tests
             Ui.Run(ui =>
             {
                 Form1 form = ui.Start();
-                form.UlozData(true, Host + " - " + database + " - " + User + " - " + Password, to, false, false, false, "10", "MySQL Backup", "", null, "");
+                ui.Answers.Enqueue(f =>
+                {
+                    DatabaseBackupForm d = (DatabaseBackupForm)f;
+                    d.tbHost.Text = Host; d.tbDatabaseName.Text = database; d.tbUserName.Text = User; d.tbPassword.Text = Password; d.tbDestination.Text = to;
+                    return System.Windows.Forms.DialogResult.OK;
+                });
+                Ui.Click(form, "eNGAddMySQLDatabaseBackupToolStripMenuItem_Click");
+                Assert.DoesNotContain(Password, Ui.Data("SELECT SOURCE FROM ITEMS")[0]);
                 Ui.Click(form, "spustitKopírováníToolStripMenuItem_Click");
                 Assert.Contains("KB", ui.Progress.lDestinationSize.Text);
                 Assert.Contains(ui.Progress.lbLog.Items.Cast<string>(), l => l.StartsWith("Saved database " + database));

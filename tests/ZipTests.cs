@@ -79,7 +79,7 @@ namespace VallaVan.Tests
             {
                 string from = Tree(), to = Ui.Folder();
                 Form1 form = ui.Start();
-                Add(form, from, Path.Combine(to, "aes256.zip"), "no-spanning * 0 * MB * default *  * normal * Deflated * secret * AES * 256 * update");
+                Add(form, from, Path.Combine(to, "aes256.zip"), "no-spanning * 0 * MB * default *  * normal * Deflated * " + MyUtils.MyUtils.Protect("secret") + " * AES * 256 * update");
                 Add(form, from, Path.Combine(to, "aes128.zip"), "no-spanning * 0 * MB * default *  * normal * Deflated * secret * AES * 128 * update");
                 Add(form, from, Path.Combine(to, "zipcrypto.zip"), "no-spanning * 0 * MB * default *  * normal * Deflated * secret * Compatible * 128 * update");
                 Add(form, from, Path.Combine(to, "plain.zip"), "no-spanning * 0 * MB * default *  * normal * Deflated * secret * No encryption * 256 * update");
