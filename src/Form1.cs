@@ -1,494 +1,624 @@
 using System;
-using System.ComponentModel;
 using System.Data;
+using System.Text;
+using version = System.Reflection.Assembly;
+using versionInfo = System.Diagnostics.FileVersionInfo;
 using System.Windows.Forms;
-using Microsoft.Win32;
-using System.Resources;
-
-using Xceed.Ftp;
-using Xceed.Zip;
-
+using System.Data.OleDb;
 using Xceed.Grid;
+using Xceed.Grid.Editors;
+using Xceed.Ftp;
+using Xceed.FileSystem;
+using Xceed.Zip;
 using Xceed.Compression;
-
-
-
+using AMS.Profile;
+using System.Text;
+using Microsoft.VisualBasic;
+using System.Security.Cryptography;
+using ShellLib;
+using VallaVan.dataDataSetTableAdapters;
+using System.Threading;
+using System.Globalization;
+using System.Resources;
 namespace VallaVan
 {
     public partial class Form1 : Form
     {
+        
+        private string DefaultPriority = "55";
 
-        private Boolean registered = false;
-        private Boolean CmdMode = false;
+        private string DefaultDestination = "C:\\MyBackup";
+                
+        public Form1(string[] Args)
+        {
+            Xceed.Grid.Licenser.LicenseKey = "YOUR-XCEED-GRID-LICENSE-KEY";
+            Xceed.Ftp.Licenser.LicenseKey = "YOUR-XCEED-FTP-LICENSE-KEY";
+            Xceed.Zip.Licenser.LicenseKey = "YOUR-XCEED-ZIP-LICENSE-KEY";
+            AMS.Profile.Registry r = new AMS.Profile.Registry();
+            if (r.GetValue("Language", "Default") == null)
+            {
+                r.SetValue("Language", "Default", "en");
+            }
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo(r.GetValue("Language", "Default").ToString());
+            InitializeComponent();            
+            if (r.GetValue("Settings", "DefaultDestination") != null)
+            {
+                DefaultDestination = r.GetValue("Settings", "DefaultDestination").ToString();
+            }
+            if (r.GetValue("Settings", "DefaultPriority") != null)
+            {
+                DefaultPriority = r.GetValue("Settings", "DefaultPriority").ToString();
+            }
+            gridItems.BeginInit();
+            foreach (Cell c in gridItems.DataRowTemplate.Cells)
+            {
+                c.ValidationError += new CellValidationErrorEventHandler(cells_ValidationError);
+                c.ValueChanging += new ValueChangingEventHandler(cell_ValueChanging);
+                c.DoubleClick += new EventHandler(cell_DoubleClick);
+            }
+            gridItems.EndInit();
+            ActualizeDatabase();
+            if (r.GetValue("Settings", "ShowID") != null)
+            {
+                if (r.GetValue("Settings", "ShowID").ToString() == "1")
+                {
+                    gridItems.Columns[colID.Index].Visible = true;
+                }
+                else
+                {
+                    gridItems.Columns[colID.Index].Visible = false;
+                }
+            }
+            else
+            {
+                gridItems.Columns[colID.Index].Visible = false;
+            }
+            
+            if (r.GetValue("Registration", "Name") != null && r.GetValue("Registration", "Company") != null && r.GetValue("Registration", "Licence code") != null)
+            {
+                string text = r.GetValue("Registration", "Name").ToString() + r.GetValue("Registration", "Company").ToString() + "copy2backupJohn Sample known as Author";
+                System.Security.Cryptography.MD5CryptoServiceProvider x = new System.Security.Cryptography.MD5CryptoServiceProvider();
+                byte[] bs = System.Text.Encoding.UTF8.GetBytes(text);
+                bs = x.ComputeHash(bs);
+                System.Text.StringBuilder s = new System.Text.StringBuilder();
+                foreach (byte b in bs)
+                {
+                    s.Append(b.ToString("x2").ToLower());
+                }
+                text = s.ToString();
 
-        /// <summary>
-        /// Vyžaduje se proměnná návrháře.
-        /// </summary>
-        private System.ComponentModel.IContainer components = null;
-        private System.Windows.Forms.ToolStripMenuItem programToolStripMenuItem;
-        private System.Windows.Forms.StatusStrip statusStrip1;
-        private System.Windows.Forms.ToolStripMenuItem položkyToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem označenéToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem aktuálníToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem odebratOznačeníToolStripMenuItem;
-        private System.Windows.Forms.ToolStripButton toolStripButton1;
-        private System.Windows.Forms.ToolStripButton toolStripButton2;
-        private System.Windows.Forms.ToolStripButton toolStripButton3;
-        private System.Windows.Forms.ToolStripButton toolStripButton4;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripButton toolStripButton6;
-        private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem2;
-        private System.Windows.Forms.ToolStripMenuItem spustitKopírováníToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem3;
-        private System.Windows.Forms.ToolStripMenuItem změnaJazykaToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem českyToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem anglickyToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
-        private System.Windows.Forms.ToolStripMenuItem ukončitToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem položkyToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem přidatSouboryToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem přidatSložkuToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem odebratVšechnoToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem informaceToolStripMenuItem1;
-        private System.Windows.Forms.ToolStripMenuItem oProgramuToolStripMenuItem1;
-        private System.Windows.Forms.MenuStrip menuStrip1;
-        private System.Windows.Forms.ToolStripButton toolStripButton5;
-        private System.Windows.Forms.ToolStripMenuItem nápovědaToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem7;
-        private System.Windows.Forms.ToolStripMenuItem registraceToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem actionToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem changeDestinationInSelectedItemsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGSettingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGProgramOptionsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGAddMySQLDatabaseBackupToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGAddFTPFolderBackupToolStripMenuItem;
-        private dataDataSet dataDataSet;
-        private System.Windows.Forms.BindingSource iTEMSBindingSource;
-        private VallaVan.dataDataSetTableAdapters.ITEMSTableAdapter iTEMSTableAdapter;
-        private System.Windows.Forms.GroupBox groupBox2;
-        private System.Windows.Forms.Panel panel1;
-        private System.Windows.Forms.ToolStripMenuItem changeCurrentTaskToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem8;
-        private System.Windows.Forms.ToolStripMenuItem collapseTaskTypesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem expandTaskTypesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripSeparator toolStripMenuItem9;
-        private System.Windows.Forms.ToolStripMenuItem showIDInTaskListToolStripMenuItem;
-        private System.Windows.Forms.BindingSource dataDataSetBindingSource;
-        private System.Windows.Forms.ToolStripMenuItem addDeleteTaskToolStripMenuItem;
-        private Xceed.Grid.GridControl gridItems;
-        private Xceed.Grid.DataRow dataRowTemplate1;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS;
-        private Xceed.Grid.GroupByRow groupByRow1;
-        private Xceed.Grid.ColumnManagerRow columnManagerRow1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS;
-        private Xceed.Grid.DataBoundColumn colID;
-        private Xceed.Grid.DataBoundColumn colACTIVE;
-        private Xceed.Grid.DataBoundColumn colSOURCE;
-        private Xceed.Grid.DataBoundColumn colDESTINATION;
-        private Xceed.Grid.DataBoundColumn colOVERWRITE;
-        private Xceed.Grid.DataBoundColumn colRENAME;
-        private Xceed.Grid.DataBoundColumn colQUERY;
-        private Xceed.Grid.DataBoundColumn colPRIORITY;
-        private Xceed.Grid.DataBoundColumn colTASKNAME;
-        private Xceed.Grid.DataBoundColumn colTASKTYPE;
-        private Xceed.Grid.DataBoundColumn colOWROPTIONS;
-        private Xceed.Grid.Group group1;
-        private Xceed.Grid.GroupManagerRow groupManagerRow1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID1;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE1;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE1;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION1;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE1;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME1;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY1;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY1;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME1;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE1;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS1;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS1;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID2;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE2;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE2;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION2;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE2;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME2;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY2;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY2;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME2;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE2;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS2;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS2;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID3;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE3;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE3;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION3;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE3;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME3;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY3;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY3;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME3;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE3;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS3;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS3;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID4;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE4;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE4;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION4;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE4;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME4;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY4;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY4;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME4;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE4;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS4;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS4;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID5;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE5;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE5;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION5;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE5;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME5;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY5;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY5;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME5;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE5;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS5;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS5;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID6;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE6;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE6;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION6;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE6;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME6;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY6;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY6;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME6;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE6;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS6;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS6;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID7;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE7;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE7;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION7;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE7;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME7;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY7;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY7;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME7;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE7;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS7;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS7;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID8;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE8;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE8;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION8;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE8;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME8;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY8;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY8;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME8;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE8;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS8;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS8;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID9;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE9;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE9;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION9;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE9;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME9;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY9;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY9;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME9;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE9;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS9;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS9;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID10;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE10;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE10;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION10;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE10;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME10;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY10;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY10;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME10;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE10;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS10;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS10;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID11;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE11;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE11;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION11;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE11;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME11;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY11;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY11;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME11;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE11;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS11;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS11;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID12;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE12;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE12;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION12;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE12;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME12;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY12;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY12;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME12;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE12;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS12;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS12;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID13;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE13;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE13;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION13;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE13;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME13;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY13;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY13;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME13;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE13;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS13;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS13;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID14;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE14;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE14;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION14;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE14;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME14;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY14;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY14;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME14;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE14;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS14;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS14;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID15;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE15;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE15;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION15;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE15;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME15;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY15;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY15;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME15;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE15;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS15;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS15;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ID16;
-        private Xceed.Grid.DataCell celldataRowTemplate1ID16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1ACTIVE16;
-        private Xceed.Grid.DataCell celldataRowTemplate1ACTIVE16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1SOURCE16;
-        private Xceed.Grid.DataCell celldataRowTemplate1SOURCE16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1DESTINATION16;
-        private Xceed.Grid.DataCell celldataRowTemplate1DESTINATION16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OVERWRITE16;
-        private Xceed.Grid.DataCell celldataRowTemplate1OVERWRITE16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1RENAME16;
-        private Xceed.Grid.DataCell celldataRowTemplate1RENAME16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1QUERY16;
-        private Xceed.Grid.DataCell celldataRowTemplate1QUERY16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1PRIORITY16;
-        private Xceed.Grid.DataCell celldataRowTemplate1PRIORITY16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKNAME16;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKNAME16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1TASKTYPE16;
-        private Xceed.Grid.DataCell celldataRowTemplate1TASKTYPE16;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OWROPTIONS16;
-        private Xceed.Grid.DataCell celldataRowTemplate1OWROPTIONS16;
-        private System.Windows.Forms.ToolStripMenuItem addFTPUploadTaskToolStripMenuItem;
-        private System.Windows.Forms.ToolStripButton toolStripButton7;
-        private System.Windows.Forms.ToolStripButton toolStripButton8;
-        private System.Windows.Forms.ToolStripButton toolStripButton9;
-        private System.Windows.Forms.ToolStripButton toolStripButton10;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
-        private System.Windows.Forms.ToolStripButton toolStripButton11;
-        private System.Windows.Forms.ToolStripButton toolStripButton12;
-        private System.Windows.Forms.ToolStripButton toolStripButton13;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
-        private System.Windows.Forms.ToolStripButton toolStripButton14;
-        private System.Windows.Forms.ToolStripButton toolStripButton15;
-        private System.Windows.Forms.ToolStripButton toolStripButton16;
-        private System.Windows.Forms.ToolStripButton toolStripButton17;
-        private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-        private System.Windows.Forms.ToolStripMenuItem addZIPBackupTaToolStripMenuItem;
-        private System.Windows.Forms.ToolStripButton toolStripButton18;
-        private Xceed.Grid.DataBoundColumn colOPTIONS;
-        private Xceed.Grid.DataCell celldataRowTemplate1OPTIONS;
-        private Xceed.Grid.ColumnManagerCell cellcolumnManagerRow1OPTIONS;
+                System.Security.Cryptography.SHA1CryptoServiceProvider sha = new System.Security.Cryptography.SHA1CryptoServiceProvider();
+                bs = System.Text.Encoding.UTF8.GetBytes(text);
+                bs = x.ComputeHash(bs);
+                s = new StringBuilder();
+                foreach (byte b in bs)
+                {
+                    s.Append(b.ToString("x2").ToLower());
+                }
+                text = s.ToString();
+                if (text != r.GetValue("Registration", "Licence code").ToString())
+                {
+                    new AboutForm().ShowDialog();
+                    registered = false;
+                }
+                else
+                {
+                    registered = true;
+                }
+            }
+            else
+            {
+                new AboutForm().ShowDialog();
+                registered = false;
+            }  
+            if (Args.Length > 0)
+            {                
+                if (registered)
+                {
+                    CmdMode = true;
+                    ProgressForm pf = new ProgressForm();
+                    pf.CmdArgs = Args;
+                    pf.ShowDialog();                    
+                }
+                else
+                {
+                    MessageBox.Show("Command line mode is avaiable in registered version only.", "Not registered", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                }
+            }
+            this.Show();
+        }
+         
+        private void cell_DoubleClick(object sender, EventArgs e)
+        {
+            changeCurrentTaskToolStripMenuItem_Click(sender, e);
+        }
+
+        private void cells_ValidationError(object sender, CellValidationErrorEventArgs e)
+        {
+            MessageBox.Show(e.Value + " is not a valid value for " + (sender as Cell).FieldName);
+            e.CancelEdit = false;
+        }
+
+        private void cell_ValueChanging(object sender, ValueChangingEventArgs e)
+        {
+            object oldValue = (sender as Cell).Value;
+            string fieldname = (sender as Cell).FieldName.ToString();
+            int row = ((sender as Cell).ParentRow as Xceed.Grid.DataRow).Index;
+            try
+            {
+
+                iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[row].Cells[colID.Index].Value.ToString());
+                System.Data.DataRow r = (iTEMSBindingSource.Current as DataRowView).Row; 
+                r.BeginEdit();
+                r[fieldname] = e.NewValue;
+                r.EndEdit();
+                iTEMSTableAdapter.Update(dataDataSet);
+            }
+            catch (Exception x)
+            {
+                e.NewValue = oldValue;
+                e.Cancel = false;
+                MessageBox.Show(x.Message);
+            }
+        }
+
+        private void ActualizeDatabase()
+        {
+            try
+            {
+                iTEMSTableAdapter.AlterQuery1();
+            }
+            catch
+            {               
+            }
+            try
+            {
+                iTEMSTableAdapter.AlterQuery2();
+            }
+            catch
+            {               
+            }
+            try
+            {
+                iTEMSTableAdapter.AlterQuery3();
+            }
+            catch
+            {                
+            }
+            try
+            {
+                iTEMSTableAdapter.AlterQuery4();
+            }
+            catch
+            {
+            }
+            try
+            {
+                iTEMSTableAdapter.AlterQuery5();
+            }
+            catch
+            {
+            }
+            try
+            {
+                iTEMSTableAdapter.UpdateQuery1();
+            }
+            catch
+            {
+            }
+            System.Data.DataRow r = null;
+            iTEMSTableAdapter.FillByTaskTypeNULL(this.dataDataSet.ITEMS);
+            for (int RowIndex = 0; RowIndex < this.iTEMSBindingSource.Count; RowIndex++)
+            {
+                iTEMSBindingSource.Position = RowIndex;
+                r = (iTEMSBindingSource.Current as DataRowView).Row;
+                r.BeginEdit();
+                if (r["SOURCE"].ToString().IndexOf("del:") == 0)
+                {
+                    r["TASKTYPE"] = "Delete";
+                    r["SOURCE"] = r["SOURCE"].ToString().Substring(4);
+                }
+                else if (r["SOURCE"].ToString().IndexOf("mysqlbackup:") == 0)
+                {
+                    r["TASKTYPE"] = "MySQL Backup";
+                    r["SOURCE"] = r["SOURCE"].ToString().Substring(12);
+                }
+                else if (r["SOURCE"].ToString().IndexOf("ftpbackup:") == 0)
+                {
+                    r["TASKTYPE"] = "FTP Backup";
+                    r["SOURCE"] = r["SOURCE"].ToString().Substring(10);
+                }
+                else
+                {
+                    r["TASKTYPE"] = "Copy";                    
+                }
+                r.EndEdit();
+                iTEMSTableAdapter.Update(this.dataDataSet);
+            }
+            iTEMSTableAdapter.FillByFTPBackup(this.dataDataSet.ITEMS);
+            for (int RowIndex = 0; RowIndex < this.iTEMSBindingSource.Count; RowIndex++)
+            {
+                iTEMSBindingSource.Position = RowIndex;
+                r = (iTEMSBindingSource.Current as DataRowView).Row;
+                r.BeginEdit();
+                if (r["SOURCE"].ToString().IndexOf(" * ") == -1)
+                {
+                    r["SOURCE"] = r["SOURCE"].ToString().Replace(" - ", " * ") + " * 21";
+                }
+                r.EndEdit();
+                iTEMSTableAdapter.Update(this.dataDataSet);
+            }            
+        }
+
+        private void přidatPoložkyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FileAddDialog d = new FileAddDialog();
+            d.tbPriority.Text = DefaultPriority;
+            d.tbDestination.Text = DefaultDestination;
+            if (d.ShowDialog() == DialogResult.OK)
+            {
+                string optItmsString = "always";
+                if (d.rbAlways.Checked)
+                {
+                    optItmsString = "always";
+                }
+                else if (d.rbNewer.Checked)
+                {
+                    optItmsString = "newer";
+                }
+                else if (d.rbBigger.Checked)
+                {
+                    optItmsString = "bigger";
+                }
+                UlozData(true, d.tbSource.Text, d.tbDestination.Text, d.rbOverwrite.Checked, d.rbRename.Checked, d.rbAsk.Checked, d.tbPriority.Text, "Copy", d.tbTaskName.Text, optItmsString, "");                
+            }
+        }
+
+        private void aktuálníToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            if (gridItems.CurrentRow.GetType().ToString() == "Xceed.Grid.GroupManagerRow")
+            {
+                return;
+            }
+            int r = gridItems.DataRows.IndexOf(gridItems.CurrentRow as Xceed.Grid.DataRow);
+            string SourceDest = "";
+            if (gridItems.DataRows[r].Cells[colTASKNAME.Index].Value.ToString() != "")
+            {
+                SourceDest = gridItems.DataRows[r].Cells[colTASKNAME.Index].Value.ToString();
+            }
+            else
+            {
+                SourceDest = gridItems.DataRows[r].Cells[colSOURCE.Index].Value.ToString();
+            }
+            if (MessageBox.Show("Do you really want to delete task " + SourceDest + "?", "Delete task", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[r].Cells[colID.Index].Value.ToString());
+                System.Data.DataRow row = (iTEMSBindingSource.Current as DataRowView).Row;
+                if (row.RowState != DataRowState.Deleted)
+                {
+                    row.Delete();
+                }
+                iTEMSTableAdapter.Update(this.dataDataSet);
+            }
+        }
+
+        private void KonecToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            this.Close();
+        }
+
+        private void přidatSložkuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FolderAddDialog d = new FolderAddDialog();
+            d.tbPriority.Text = DefaultPriority;
+            d.tbDestination.Text = DefaultDestination;
+            if (d.ShowDialog() == DialogResult.OK)
+            {
+                string optItmsString = "always";
+                if (d.rbAlways.Checked)
+                {
+                    optItmsString = "always";
+                }
+                else if (d.rbNewer.Checked)
+                {
+                    optItmsString = "newer";
+                }
+                else if (d.rbBigger.Checked)
+                {
+                    optItmsString = "bigger";
+                }
+                UlozData(true, d.tbSource.Text, d.tbDestination.Text, d.rbOverwrite.Checked, d.rbRename.Checked, d.rbAsk.Checked, d.tbPriority.Text, "Copy", d.tbTaskName.Text, optItmsString, "");
+
+            }
+        }
+
+        private void oProgramuToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AboutForm a = new AboutForm();
+            a.ShowDialog(this);          
+        }
+
+        private void spustitKopírováníToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                gridItems.CurrentRow.EndEdit();
+            }
+            catch
+            {
+            }
+            if (gridItems.DataRows.Count > 5 && registered == false)
+            {
+                MessageBox.Show("There is 5 items maximum in task list in not registered version.", "Not registered", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            if (!registered)
+            {
+                int countRows = this.gridItems.DataRows.Count;
+                bool b7 = false;
+                bool mybackup = false;
+                for (int r = 0; r < countRows; r++)
+                {
+                    if (gridItems.DataRows[r].Cells[colTASKTYPE.Index].Value.ToString().IndexOf("MySQL Backup") == 0)
+                    {
+                        mybackup = true;
+                    }
+                    if (gridItems.DataRows[r].Cells[colTASKTYPE.Index].Value.ToString().IndexOf("FTP Backup") == 0)
+                    {
+                        b7 = true;
+                    }
+                }
+                if (b7)
+                {
+                    if (mybackup)
+                    {
+                        MessageBox.Show("You can't backup FTP and MySQL in not registred version in the same time.", "Not registered", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        return;
+                    }
+                }
+            }
+            if (this.gridItems.DataRows.Count == 0)
+            {
+                MessageBox.Show("You need set files for copy!", "Nothing to copy", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            int active = 0;
+            int r2;
+            for (r2 = 0; r2 < this.gridItems.DataRows.Count; r2++)
+            {
+                if (gridItems.DataRows[r2].Cells[colACTIVE.Index].Value.ToString() == "True")
+                {
+                    active++;
+                }
+            }
+            if (active == 0)
+            {
+                MessageBox.Show("You need to set files to copy", "Nothing to copy", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+
+            Registry r3 = new Registry();
+            ProgressForm pForm = new ProgressForm();            
+            this.Hide();            
+            try
+            {
+                
+                if (r3.GetValue("Settings", "DestinationSizeUpdate") != null)
+                {
+                    pForm.DestinationSizeUpdate = int.Parse(r3.GetValue("Settings", "DestinationSizeUpdate").ToString());
+                }
+                else
+                {
+                    pForm.DestinationSizeUpdate = 2000;
+                }
+                pForm.ShowDialog();                
+            }
+            catch (Exception x)
+            {
+                MessageBox.Show(x.Message);
+            }
+            this.Show();
+        }
+
+        private void Form1_Load(object sender, EventArgs e)
+        {
+            iTEMSTableAdapter.Fill(this.dataDataSet.ITEMS);
+            this.Text = Application.ProductName + " " + Application.ProductVersion;
+           
+        }
+
+        private void SetUICulture(string culture)
+        {
+            ResourceManager resman = new ResourceManager(GetType());
+            try
+            {
+                Thread.CurrentThread.CurrentUICulture = new CultureInfo(culture);
+                MyUtils.MyUtils.SetSettings("Language", "Default", culture);
+            }
+            catch
+            {
+                MessageBox.Show("Language '" + culture + "' isn't supported", "Error", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+            }
+            MessageBox.Show("Language setting will be aplied after application restart.", "Language change", MessageBoxButtons.OK, MessageBoxIcon.Information);
+        }
+
+        private void českyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetUICulture("cs");
+        }
+
+        private void anglickyToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SetUICulture("en");
+        }
+
+        private void Form1_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Registry r = new Registry();
+            this.iTEMSBindingSource.EndEdit();
+            this.iTEMSTableAdapter.Update(this.dataDataSet);
+            this.dataDataSet.AcceptChanges();
+        }
+
+        public void UlozData(bool aActive, string aSource, string aDest, bool aOverwrite, bool aRename, bool aQuery, string aPriority, string aTaskType, string aTaskName, string aOwrOptions, string aOptions)
+        {
+            iTEMSTableAdapter.Update(dataDataSet);                  
+            System.Data.DataRow rPridej;
+            rPridej = dataDataSet.ITEMS.NewRow();
+            rPridej["ACTIVE"] = aActive;
+            rPridej["SOURCE"] = aSource;
+            rPridej["DESTINATION"] = aDest;            
+            rPridej["OVERWRITE"] = aOverwrite;
+            rPridej["RENAME"] = aRename;
+            rPridej["QUERY"] = aQuery;            
+            rPridej["PRIORITY"] = aPriority;
+            rPridej["TASKTYPE"] = aTaskType;
+            rPridej["TASKNAME"] = aTaskName;
+            rPridej["OWROPTIONS"] = aOwrOptions;
+            rPridej["OPTIONS"] = aOptions;
+            dataDataSet.ITEMS.Rows.Add(rPridej);
+            iTEMSTableAdapter.Update(rPridej);            
+        }
+
+        public void VymazData(string aID)
+        {
+            string connectionString = "Provider=Microsoft.Jet.OLEDB.4.0;Data Source=" + Application.StartupPath + "\\data.mdb";
+            using (OleDbConnection connection = new OleDbConnection(connectionString))
+            {
+                connection.Open();
+                string sql = "DELETE FROM ITEMS WHERE ID = ?";
+                using (OleDbCommand command = new OleDbCommand(sql, connection))
+                {
+                    command.Parameters.AddWithValue("@ID", aID);
+                    OleDbDataReader reader = command.ExecuteReader();
+                    reader.Close();
+                }
+                connection.Close();
+            }
+        }
+
+
+        public void UpdateData()
+        {
+            iTEMSTableAdapter.Update(dataDataSet);
+        }
+        private void nápovědaToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string HelpFileName = "help.chm";
+            HelpFileName = Application.StartupPath + "\\" + HelpFileName;
+            ShellApi.ShellExecute(this.Handle, "open", HelpFileName, null, null, 1 );
+        }
+
+        private void registraceToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            AboutForm a = new AboutForm();
+            a.tabControl1.SelectedIndex = 1;
+            a.ShowDialog();
+        }
+
+        private void changeDestinationInSelectedItemsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FolderBrowserDialog b = new FolderBrowserDialog();
+            b.SelectedPath = DefaultDestination;
+            if (b.ShowDialog() == DialogResult.OK)
+            {
+                if (MessageBox.Show("Do you wish to change destination in selected items to " + b.SelectedPath + "?", "Change destination in selected items", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    for (int r = 0; r < gridItems.SelectedRows.Count; r++)
+                    {
+                        if (gridItems.SelectedRows[r].GetType().ToString() != "Xceed.Grid.GroupManagerRow")
+                        {
+                            int row = gridItems.DataRows.IndexOf((Xceed.Grid.DataRow)gridItems.SelectedRows[r]);
+                            iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[row].Cells[colID.Index].Value.ToString());
+                            System.Data.DataRow row2 = (this.iTEMSBindingSource.Current as DataRowView).Row;
+                            row2.BeginEdit();
+                            row2["DESTINATION"] = b.SelectedPath;
+                            row2.EndEdit();
+                            this.iTEMSTableAdapter.Update(this.dataDataSet);
+                        }
+                    }
+                }
+            }
+
+        }
+
+        private void eNGProgramOptionsToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            SettingsForm s = new SettingsForm();
+            s.ShowDialog(this);
+        }
+
+        private void eNGAddMySQLDatabaseBackupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DatabaseBackupForm d = new DatabaseBackupForm();
+            d.tbPriority.Text = DefaultPriority;
+            d.tbDestination.Text = DefaultDestination;
+            if (d.ShowDialog() == DialogResult.OK)
+            {
+                string Host = d.tbHost.Text;
+                string Database = d.tbDatabaseName.Text;
+                string User = d.tbUserName.Text;
+                string Pass = "";
+                if (d.tbPassword.Text != "")
+                {
+                    Pass = MyUtils.MyUtils.Protect(d.tbPassword.Text);
+                }
+                else
+                {
+                    Pass = "pass-empty";
+                }
+                UlozData(true, Host + " - " + Database + " - " + User + " - " + Pass, d.tbDestination.Text, false, false, false, d.tbPriority.Text, "MySQL Backup", d.tbTaskName.Text, null, "");
+               
+            }
+        }
+
+        private void eNGAddFTPFolderBackupToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            FTPForm f1 = new FTPForm();
+            f1.tbPriority.Text = DefaultPriority;
+            f1.tbDestination.Text = DefaultDestination;
+            if (f1.ShowDialog() == DialogResult.OK)
+            {
+                string Host = f1.tbHost.Text;
+                string User;
+                string Password;
+                string Destination = f1.tbFolder.Text;
+                User = f1.tbUser.Text;
+                if (f1.tbPass.Text != "")
+                {
+                    Password = MyUtils.MyUtils.Protect(f1.tbPass.Text);
+                }
+                else
+                {
+                    Password = "pass-empty";
+                }
+                string Port = f1.tbPort.Text;
+                string optItmsString = "always";
+                if (f1.rbAlways.Checked)
+                {
+                    optItmsString = "always";
+                }
+                else if (f1.rbNewer.Checked)
+                {
+                    optItmsString = "newer";
+                }
+                else if (f1.rbBigger.Checked)
+                {
+                    optItmsString = "bigger";
+                }
+                UlozData(true, Host + " * " + User + " * " + Password + " * " + Destination + " * " + Port,  f1.tbDestination.Text, f1.rbOverwrite.Checked, f1.rbRename.Checked, f1.rbQuery.Checked, f1.tbPriority.Text, "FTP Backup", f1.tbTaskName.Text, optItmsString, "");
+            }
+        }
+
+        private void Form1_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            
+        }
+
+        private void gridItems_Leave(object sender, EventArgs e)
+        {
+            gridItems.CurrentRow.EndEdit();  
+        }
+
     }
 }
