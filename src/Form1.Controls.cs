@@ -52,7 +52,7 @@ namespace VallaVan
         private System.Windows.Forms.ToolStripMenuItem přidatSouboryToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem přidatSložkuToolStripMenuItem1;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem4;
-        private System.Windows.Forms.ToolStripMenuItem odebratVšechnoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem odebratAktuálníToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem informaceToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem oProgramuToolStripMenuItem1;
         private System.Windows.Forms.MenuStrip menuStrip1;
@@ -62,10 +62,10 @@ namespace VallaVan
         private System.Windows.Forms.ToolStripMenuItem registraceToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem actionToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem changeDestinationInSelectedItemsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGSettingsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGProgramOptionsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGAddMySQLDatabaseBackupToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem eNGAddFTPFolderBackupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem settingsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem programOptionsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addMySQLDatabaseBackupToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addFTPDownloadTaskToolStripMenuItem;
         private dataDataSet dataDataSet;
         private System.Windows.Forms.BindingSource iTEMSBindingSource;
         private VallaVan.dataDataSetTableAdapters.ITEMSTableAdapter iTEMSTableAdapter;
@@ -485,7 +485,7 @@ namespace VallaVan
         private System.Windows.Forms.ToolStripButton toolStripButton16;
         private System.Windows.Forms.ToolStripButton toolStripButton17;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator6;
-        private System.Windows.Forms.ToolStripMenuItem addZIPBackupTaToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem addZIPCompressionTaskToolStripMenuItem;
         private System.Windows.Forms.ToolStripButton toolStripButton18;
         private Xceed.Grid.DataBoundColumn colOPTIONS;
         private Xceed.Grid.DataCell celldataRowTemplate1OPTIONS;

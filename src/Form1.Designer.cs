@@ -62,14 +62,14 @@ namespace VallaVan
 			this.položkyToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.přidatSouboryToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.přidatSložkuToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
-			this.eNGAddMySQLDatabaseBackupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.eNGAddFTPFolderBackupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.addMySQLDatabaseBackupToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.addFTPDownloadTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.addFTPUploadTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.addZIPBackupTaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.addZIPCompressionTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.addDeleteTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem4 = new System.Windows.Forms.ToolStripSeparator();
 			this.changeCurrentTaskToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.odebratVšechnoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.odebratAktuálníToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.informaceToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
 			this.nápovědaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem7 = new System.Windows.Forms.ToolStripSeparator();
@@ -81,8 +81,8 @@ namespace VallaVan
 			this.toolStripMenuItem8 = new System.Windows.Forms.ToolStripSeparator();
 			this.collapseTaskTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.expandTaskTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.eNGSettingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-			this.eNGProgramOptionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.settingsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+			this.programOptionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.toolStripMenuItem9 = new System.Windows.Forms.ToolStripSeparator();
 			this.showIDInTaskListToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
 			this.groupBox2 = new System.Windows.Forms.GroupBox();
@@ -613,7 +613,7 @@ namespace VallaVan
 			this.toolStripButton7.Name = "toolStripButton7";
 			this.toolStripButton7.Size = new System.Drawing.Size(23, 22);
 			this.toolStripButton7.Text = "Add MySQL database backup";
-			this.toolStripButton7.Click += new System.EventHandler(this.eNGAddMySQLDatabaseBackupToolStripMenuItem_Click);
+			this.toolStripButton7.Click += new System.EventHandler(this.addMySQLDatabaseBackupToolStripMenuItem_Click);
 			// 
 			// toolStripButton8
 			// 
@@ -623,7 +623,7 @@ namespace VallaVan
 			this.toolStripButton8.Name = "toolStripButton8";
 			this.toolStripButton8.Size = new System.Drawing.Size(23, 22);
 			this.toolStripButton8.Text = "Add FTP download task";
-			this.toolStripButton8.Click += new System.EventHandler(this.eNGAddFTPFolderBackupToolStripMenuItem_Click);
+			this.toolStripButton8.Click += new System.EventHandler(this.addFTPDownloadTaskToolStripMenuItem_Click);
 			// 
 			// toolStripButton9
 			// 
@@ -643,7 +643,7 @@ namespace VallaVan
 			this.toolStripButton18.Name = "toolStripButton18";
 			this.toolStripButton18.Size = new System.Drawing.Size(23, 22);
 			this.toolStripButton18.Text = "Add ZIP compression task";
-			this.toolStripButton18.Click += new System.EventHandler(this.addZIPBackupTaToolStripMenuItem_Click);
+			this.toolStripButton18.Click += new System.EventHandler(this.addZIPCompressionTaskToolStripMenuItem_Click);
 			// 
 			// toolStripButton10
 			// 
@@ -734,7 +734,7 @@ namespace VallaVan
 			this.toolStripButton15.Name = "toolStripButton15";
 			this.toolStripButton15.Size = new System.Drawing.Size(23, 22);
 			this.toolStripButton15.Text = "Program options";
-			this.toolStripButton15.Click += new System.EventHandler(this.eNGProgramOptionsToolStripMenuItem_Click);
+			this.toolStripButton15.Click += new System.EventHandler(this.programOptionsToolStripMenuItem_Click);
 			// 
 			// toolStripButton16
 			// 
@@ -842,14 +842,14 @@ namespace VallaVan
 			this.položkyToolStripMenuItem1.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.přidatSouboryToolStripMenuItem,
             this.přidatSložkuToolStripMenuItem1,
-            this.eNGAddMySQLDatabaseBackupToolStripMenuItem,
-            this.eNGAddFTPFolderBackupToolStripMenuItem,
+            this.addMySQLDatabaseBackupToolStripMenuItem,
+            this.addFTPDownloadTaskToolStripMenuItem,
             this.addFTPUploadTaskToolStripMenuItem,
-            this.addZIPBackupTaToolStripMenuItem,
+            this.addZIPCompressionTaskToolStripMenuItem,
             this.addDeleteTaskToolStripMenuItem,
             this.toolStripMenuItem4,
             this.changeCurrentTaskToolStripMenuItem,
-            this.odebratVšechnoToolStripMenuItem});
+            this.odebratAktuálníToolStripMenuItem});
 			this.položkyToolStripMenuItem1.Name = "položkyToolStripMenuItem1";
 			this.položkyToolStripMenuItem1.Size = new System.Drawing.Size(46, 20);
 			this.položkyToolStripMenuItem1.Text = "Items";
@@ -872,21 +872,21 @@ namespace VallaVan
 			this.přidatSložkuToolStripMenuItem1.Text = "Add folder copy task";
 			this.přidatSložkuToolStripMenuItem1.Click += new System.EventHandler(this.přidatSložkuToolStripMenuItem_Click);
 			// 
-			// eNGAddMySQLDatabaseBackupToolStripMenuItem
+			// addMySQLDatabaseBackupToolStripMenuItem
 			// 
-			this.eNGAddMySQLDatabaseBackupToolStripMenuItem.Image = global::VallaVan.Properties.Resources.pridani_databaze;
-			this.eNGAddMySQLDatabaseBackupToolStripMenuItem.Name = "eNGAddMySQLDatabaseBackupToolStripMenuItem";
-			this.eNGAddMySQLDatabaseBackupToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
-			this.eNGAddMySQLDatabaseBackupToolStripMenuItem.Text = "Add MySQL database backup";
-			this.eNGAddMySQLDatabaseBackupToolStripMenuItem.Click += new System.EventHandler(this.eNGAddMySQLDatabaseBackupToolStripMenuItem_Click);
+			this.addMySQLDatabaseBackupToolStripMenuItem.Image = global::VallaVan.Properties.Resources.pridani_databaze;
+			this.addMySQLDatabaseBackupToolStripMenuItem.Name = "addMySQLDatabaseBackupToolStripMenuItem";
+			this.addMySQLDatabaseBackupToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.addMySQLDatabaseBackupToolStripMenuItem.Text = "Add MySQL database backup";
+			this.addMySQLDatabaseBackupToolStripMenuItem.Click += new System.EventHandler(this.addMySQLDatabaseBackupToolStripMenuItem_Click);
 			// 
-			// eNGAddFTPFolderBackupToolStripMenuItem
+			// addFTPDownloadTaskToolStripMenuItem
 			// 
-			this.eNGAddFTPFolderBackupToolStripMenuItem.Image = global::VallaVan.Properties.Resources.ftp_download;
-			this.eNGAddFTPFolderBackupToolStripMenuItem.Name = "eNGAddFTPFolderBackupToolStripMenuItem";
-			this.eNGAddFTPFolderBackupToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
-			this.eNGAddFTPFolderBackupToolStripMenuItem.Text = "Add FTP download task";
-			this.eNGAddFTPFolderBackupToolStripMenuItem.Click += new System.EventHandler(this.eNGAddFTPFolderBackupToolStripMenuItem_Click);
+			this.addFTPDownloadTaskToolStripMenuItem.Image = global::VallaVan.Properties.Resources.ftp_download;
+			this.addFTPDownloadTaskToolStripMenuItem.Name = "addFTPDownloadTaskToolStripMenuItem";
+			this.addFTPDownloadTaskToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.addFTPDownloadTaskToolStripMenuItem.Text = "Add FTP download task";
+			this.addFTPDownloadTaskToolStripMenuItem.Click += new System.EventHandler(this.addFTPDownloadTaskToolStripMenuItem_Click);
 			// 
 			// addFTPUploadTaskToolStripMenuItem
 			// 
@@ -896,13 +896,13 @@ namespace VallaVan
 			this.addFTPUploadTaskToolStripMenuItem.Text = "Add FTP upload task";
 			this.addFTPUploadTaskToolStripMenuItem.Click += new System.EventHandler(this.addFTPUploadTaskToolStripMenuItem_Click);
 			// 
-			// addZIPBackupTaToolStripMenuItem
+			// addZIPCompressionTaskToolStripMenuItem
 			// 
-			this.addZIPBackupTaToolStripMenuItem.Image = global::VallaVan.Properties.Resources.komprese;
-			this.addZIPBackupTaToolStripMenuItem.Name = "addZIPBackupTaToolStripMenuItem";
-			this.addZIPBackupTaToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
-			this.addZIPBackupTaToolStripMenuItem.Text = "Add ZIP compression task";
-			this.addZIPBackupTaToolStripMenuItem.Click += new System.EventHandler(this.addZIPBackupTaToolStripMenuItem_Click);
+			this.addZIPCompressionTaskToolStripMenuItem.Image = global::VallaVan.Properties.Resources.komprese;
+			this.addZIPCompressionTaskToolStripMenuItem.Name = "addZIPCompressionTaskToolStripMenuItem";
+			this.addZIPCompressionTaskToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.addZIPCompressionTaskToolStripMenuItem.Text = "Add ZIP compression task";
+			this.addZIPCompressionTaskToolStripMenuItem.Click += new System.EventHandler(this.addZIPCompressionTaskToolStripMenuItem_Click);
 			// 
 			// addDeleteTaskToolStripMenuItem
 			// 
@@ -926,18 +926,18 @@ namespace VallaVan
 			this.changeCurrentTaskToolStripMenuItem.Text = "Change current task";
 			this.changeCurrentTaskToolStripMenuItem.Click += new System.EventHandler(this.changeCurrentTaskToolStripMenuItem_Click);
 			// 
-			// odebratVšechnoToolStripMenuItem
+			// odebratAktuálníToolStripMenuItem
 			// 
-			this.odebratVšechnoToolStripMenuItem.Image = global::VallaVan.Properties.Resources.odstraneni_ulohy;
-			this.odebratVšechnoToolStripMenuItem.ImageTransparentColor = System.Drawing.Color.Fuchsia;
-			this.odebratVšechnoToolStripMenuItem.Name = "odebratVšechnoToolStripMenuItem";
-			this.odebratVšechnoToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton) 
+			this.odebratAktuálníToolStripMenuItem.Image = global::VallaVan.Properties.Resources.odstraneni_ulohy;
+			this.odebratAktuálníToolStripMenuItem.ImageTransparentColor = System.Drawing.Color.Fuchsia;
+			this.odebratAktuálníToolStripMenuItem.Name = "odebratAktuálníToolStripMenuItem";
+			this.odebratAktuálníToolStripMenuItem.ShortcutKeys = ((System.Windows.Forms.Keys)(((((System.Windows.Forms.Keys.RButton | System.Windows.Forms.Keys.MButton) 
             | System.Windows.Forms.Keys.Back) 
             | System.Windows.Forms.Keys.Space) 
             | System.Windows.Forms.Keys.Control)));
-			this.odebratVšechnoToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
-			this.odebratVšechnoToolStripMenuItem.Text = "Remove current task";
-			this.odebratVšechnoToolStripMenuItem.Click += new System.EventHandler(this.aktuálníToolStripMenuItem_Click);
+			this.odebratAktuálníToolStripMenuItem.Size = new System.Drawing.Size(221, 22);
+			this.odebratAktuálníToolStripMenuItem.Text = "Remove current task";
+			this.odebratAktuálníToolStripMenuItem.Click += new System.EventHandler(this.aktuálníToolStripMenuItem_Click);
 			// 
 			// informaceToolStripMenuItem1
 			// 
@@ -986,7 +986,7 @@ namespace VallaVan
             this.toolStripMenuItem2,
             this.položkyToolStripMenuItem1,
             this.actionToolStripMenuItem,
-            this.eNGSettingsToolStripMenuItem,
+            this.settingsToolStripMenuItem,
             this.informaceToolStripMenuItem1});
 			this.menuStrip1.Location = new System.Drawing.Point(0, 0);
 			this.menuStrip1.Name = "menuStrip1";
@@ -1034,23 +1034,23 @@ namespace VallaVan
 			this.expandTaskTypesToolStripMenuItem.Text = "Expand Task Types";
 			this.expandTaskTypesToolStripMenuItem.Click += new System.EventHandler(this.expandTaskTypesToolStripMenuItem_Click);
 			// 
-			// eNGSettingsToolStripMenuItem
+			// settingsToolStripMenuItem
 			// 
-			this.eNGSettingsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.eNGProgramOptionsToolStripMenuItem,
+			this.settingsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.programOptionsToolStripMenuItem,
             this.toolStripMenuItem9,
             this.showIDInTaskListToolStripMenuItem});
-			this.eNGSettingsToolStripMenuItem.Name = "eNGSettingsToolStripMenuItem";
-			this.eNGSettingsToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
-			this.eNGSettingsToolStripMenuItem.Text = "Settings";
+			this.settingsToolStripMenuItem.Name = "settingsToolStripMenuItem";
+			this.settingsToolStripMenuItem.Size = new System.Drawing.Size(58, 20);
+			this.settingsToolStripMenuItem.Text = "Settings";
 			// 
-			// eNGProgramOptionsToolStripMenuItem
+			// programOptionsToolStripMenuItem
 			// 
-			this.eNGProgramOptionsToolStripMenuItem.Image = global::VallaVan.Properties.Resources.nastaveni_programu;
-			this.eNGProgramOptionsToolStripMenuItem.Name = "eNGProgramOptionsToolStripMenuItem";
-			this.eNGProgramOptionsToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
-			this.eNGProgramOptionsToolStripMenuItem.Text = "Program options";
-			this.eNGProgramOptionsToolStripMenuItem.Click += new System.EventHandler(this.eNGProgramOptionsToolStripMenuItem_Click);
+			this.programOptionsToolStripMenuItem.Image = global::VallaVan.Properties.Resources.nastaveni_programu;
+			this.programOptionsToolStripMenuItem.Name = "programOptionsToolStripMenuItem";
+			this.programOptionsToolStripMenuItem.Size = new System.Drawing.Size(188, 22);
+			this.programOptionsToolStripMenuItem.Text = "Program options";
+			this.programOptionsToolStripMenuItem.Click += new System.EventHandler(this.programOptionsToolStripMenuItem_Click);
 			// 
 			// toolStripMenuItem9
 			// 

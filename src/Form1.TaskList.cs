@@ -125,7 +125,7 @@ namespace VallaVan
             }
             form.Dispose();
         }
-         private void addZIPBackupTaToolStripMenuItem_Click(object sender, EventArgs e)
+         private void addZIPCompressionTaskToolStripMenuItem_Click(object sender, EventArgs e)
         {
             ZipCompressForm form = new ZipCompressForm();
             form.InitialDir = DefaultDestination;

@@ -542,13 +542,13 @@ namespace VallaVan
 
         }
 
-        private void eNGProgramOptionsToolStripMenuItem_Click(object sender, EventArgs e)
+        private void programOptionsToolStripMenuItem_Click(object sender, EventArgs e)
         {
             SettingsForm s = new SettingsForm();
             s.ShowDialog(this);
         }
 
-        private void eNGAddMySQLDatabaseBackupToolStripMenuItem_Click(object sender, EventArgs e)
+        private void addMySQLDatabaseBackupToolStripMenuItem_Click(object sender, EventArgs e)
         {
             DatabaseBackupForm d = new DatabaseBackupForm();
             d.tbPriority.Text = DefaultPriority;
@@ -572,7 +572,7 @@ namespace VallaVan
             }
         }
 
-        private void eNGAddFTPFolderBackupToolStripMenuItem_Click(object sender, EventArgs e)
+        private void addFTPDownloadTaskToolStripMenuItem_Click(object sender, EventArgs e)
         {
             FTPForm f1 = new FTPForm();
             f1.tbPriority.Text = DefaultPriority;

@@ -12,7 +12,7 @@ namespace VallaVan.Tests
     public class DialogTests
     {
         private const BindingFlags Hidden = BindingFlags.Instance | BindingFlags.NonPublic;
-        private const string AddFile = "přidatPoložky", Options = "eNGProgramOptions";
+        private const string AddFile = "přidatPoložky", Options = "programOptions";
 
         private static void Call(Form1 form, string handler)
         {
@@ -112,7 +112,7 @@ namespace VallaVan.Tests
         {
             Ui.Run(ui =>
             {
-                Assert.Equal("Add MySQL database backup|||||C:\\MyBackup||55", Add<DatabaseBackupForm>(ui, "eNGAddMySQLDatabaseBackup", d =>
+                Assert.Equal("Add MySQL database backup|||||C:\\MyBackup||55", Add<DatabaseBackupForm>(ui, "addMySQLDatabaseBackup", d =>
                 {
                     d.tbHost.Text = "localhost"; d.tbDatabaseName.Text = "shop"; d.tbUserName.Text = "root"; d.tbTaskName.Text = "db";
                 }));
@@ -126,7 +126,7 @@ namespace VallaVan.Tests
             Ui.Run(ui =>
             {
                 string label = null;
-                Assert.Equal("Add FTP download task||21||||C:\\MyBackup||55|True|False|False|True|False|False", Add<FTPForm>(ui, "eNGAddFTPFolderBackup", d =>
+                Assert.Equal("Add FTP download task||21||||C:\\MyBackup||55|True|False|False|True|False|False", Add<FTPForm>(ui, "addFTPDownloadTask", d =>
                 {
                     label = d.lDestSource.Text;
                     d.tbHost.Text = "ftp.example.com"; d.tbPort.Text = "2121"; d.tbUser.Text = "u"; d.tbPass.Text = "p"; d.tbFolder.Text = "/pub";
@@ -160,7 +160,7 @@ namespace VallaVan.Tests
             Ui.Run(ui =>
             {
                 string initialDir = null;
-                Assert.Equal("Add ZIP compression task||||55||False|0|MB|default|normal|Deflated||No encryption|128|True|False|False|True|False|False|True|False|False", Add<ZipCompressForm>(ui, "addZIPBackupTa", d =>
+                Assert.Equal("Add ZIP compression task||||55||False|0|MB|default|normal|Deflated||No encryption|128|True|False|False|True|False|False|True|False|False", Add<ZipCompressForm>(ui, "addZIPCompressionTask", d =>
                 {
                     initialDir = d.InitialDir;
                     d.SourceFolder.Text = "/tmp/src"; d.DestinationZIP.Text = "/tmp/b.zip"; d.Taskname.Text = "zip"; d.Priority.Text = "3"; d.Comment.Text = "nightly";
@@ -194,8 +194,8 @@ namespace VallaVan.Tests
             Ui.Run(ui =>
             {
                 Form1 form = ui.Start();
-                foreach (string handler in new[] { AddFile, "přidatSložku", "eNGAddMySQLDatabaseBackup",
-                    "eNGAddFTPFolderBackup", "addFTPUploadTask", "addZIPBackupTa", "addDeleteTask" })
+                foreach (string handler in new[] { AddFile, "přidatSložku", "addMySQLDatabaseBackup",
+                    "addFTPDownloadTask", "addFTPUploadTask", "addZIPCompressionTask", "addDeleteTask" })
                 {
                     Answer<Form>(ui, d => d.CancelButton.PerformClick(), DialogResult.Cancel);
                     Call(form, handler);

@@ -45,7 +45,7 @@ namespace VallaVan.Tests
                     d.tbHost.Text = Host; d.tbDatabaseName.Text = database; d.tbUserName.Text = User; d.tbPassword.Text = Password; d.tbDestination.Text = to;
                     return System.Windows.Forms.DialogResult.OK;
                 });
-                Ui.Click(form, "eNGAddMySQLDatabaseBackupToolStripMenuItem_Click");
+                Ui.Click(form, "addMySQLDatabaseBackupToolStripMenuItem_Click");
                 Assert.DoesNotContain(Password, Ui.Data("SELECT SOURCE FROM ITEMS")[0]);
                 Ui.Click(form, "spustitKopírováníToolStripMenuItem_Click");
                 Assert.Contains("KB", ui.Progress.lDestinationSize.Text);
