@@ -14,42 +14,42 @@ namespace VallaVan
 				return;
 			}
 			Int32 RowSelected = gridItems.DataRows.IndexOf((Xceed.Grid.DataRow)gridItems.CurrentRow);
-			string tmpTaskType = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKTYPE.Index].Value.ToString();
+			string tmpTaskType = gridItems.DataRows[RowSelected].Cells[colTASKTYPE.Index].Value.ToString();
 			
 			/* FILE or FOLDER COPY */
 			if(tmpTaskType == "Copy")
 			{
-				if(System.IO.Directory.Exists(((CellRow)gridItems.DataRows[RowSelected]).Cells[colSOURCE.Index].Value.ToString()))
+				if(System.IO.Directory.Exists(gridItems.DataRows[RowSelected].Cells[colSOURCE.Index].Value.ToString()))
 				{
 					FolderAddDialog tmpForm = new FolderAddDialog();
-					tmpForm.tbSource.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colSOURCE.Index].Value.ToString();
-					tmpForm.tbDestination.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colDESTINATION.Index].Value.ToString();
-					tmpForm.tbPriority.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colPRIORITY.Index].Value.ToString();
-					tmpForm.tbTaskName.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKNAME.Index].Value.ToString();
-					tmpForm.rbAsk.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colQUERY.Index].Value;
-					tmpForm.rbOverwrite.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOVERWRITE.Index].Value;
-					tmpForm.rbRename.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colRENAME.Index].Value;
+					tmpForm.tbSource.Text = gridItems.DataRows[RowSelected].Cells[colSOURCE.Index].Value.ToString();
+					tmpForm.tbDestination.Text = gridItems.DataRows[RowSelected].Cells[colDESTINATION.Index].Value.ToString();
+					tmpForm.tbPriority.Text = gridItems.DataRows[RowSelected].Cells[colPRIORITY.Index].Value.ToString();
+					tmpForm.tbTaskName.Text = gridItems.DataRows[RowSelected].Cells[colTASKNAME.Index].Value.ToString();
+					tmpForm.rbAsk.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colQUERY.Index].Value;
+					tmpForm.rbOverwrite.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colOVERWRITE.Index].Value;
+					tmpForm.rbRename.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colRENAME.Index].Value;
 					if((tmpForm.rbOverwrite.Checked == false)	&& (tmpForm.rbRename.Checked == false) && (tmpForm.rbAsk.Checked == false))
 					{
 						tmpForm.rbOverwrite.Checked = true;
 					}
 
-					if(((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "always" || ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "")
+					if(gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "always" || gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "")
 					{
 						tmpForm.rbAlways.Checked = true;
 					}
-					else if(((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
+					else if(gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
 					{
 						tmpForm.rbNewer.Checked = true;
 					}
-					else if(((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
+					else if(gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
 					{
 						tmpForm.rbBigger.Checked = true;
 					}
 
 					if(tmpForm.ShowDialog() == DialogResult.OK)
 					{
-						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", ((CellRow)gridItems.DataRows[RowSelected]).Cells[colID.Index].Value.ToString());
+						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[RowSelected].Cells[colID.Index].Value.ToString());
 						System.Data.DataRow newRow = ((System.Data.DataRowView)iTEMSBindingSource.Current).Row;
 
 						newRow.BeginEdit();
@@ -81,34 +81,34 @@ namespace VallaVan
 				else
 				{
 					FileAddDialog tmpForm = new FileAddDialog();
-					tmpForm.tbSource.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colSOURCE.Index].Value.ToString();
-					tmpForm.tbDestination.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colDESTINATION.Index].Value.ToString();
-					tmpForm.tbPriority.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colPRIORITY.Index].Value.ToString();
-					tmpForm.tbTaskName.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKNAME.Index].Value.ToString();
-					tmpForm.rbAsk.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colQUERY.Index].Value;
-					tmpForm.rbOverwrite.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOVERWRITE.Index].Value;
-					tmpForm.rbRename.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colRENAME.Index].Value;
+					tmpForm.tbSource.Text = gridItems.DataRows[RowSelected].Cells[colSOURCE.Index].Value.ToString();
+					tmpForm.tbDestination.Text = gridItems.DataRows[RowSelected].Cells[colDESTINATION.Index].Value.ToString();
+					tmpForm.tbPriority.Text = gridItems.DataRows[RowSelected].Cells[colPRIORITY.Index].Value.ToString();
+					tmpForm.tbTaskName.Text = gridItems.DataRows[RowSelected].Cells[colTASKNAME.Index].Value.ToString();
+					tmpForm.rbAsk.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colQUERY.Index].Value;
+					tmpForm.rbOverwrite.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colOVERWRITE.Index].Value;
+					tmpForm.rbRename.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colRENAME.Index].Value;
 					if((tmpForm.rbOverwrite.Checked == false)	&& (tmpForm.rbRename.Checked == false) && (tmpForm.rbAsk.Checked == false))
 					{
 						tmpForm.rbOverwrite.Checked = true;
 					}
 
-					if(((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "always" || ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "")
+					if(gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "always" || gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "")
 					{
 						tmpForm.rbAlways.Checked = true;
 					}
-					else if(((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
+					else if(gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
 					{
 						tmpForm.rbNewer.Checked = true;
 					}
-					else if(((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
+					else if(gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
 					{
 						tmpForm.rbBigger.Checked = true;
 					}
 
 					if(tmpForm.ShowDialog() == DialogResult.OK)
 					{
-						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", ((CellRow)gridItems.DataRows[RowSelected]).Cells[colID.Index].Value.ToString());
+						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[RowSelected].Cells[colID.Index].Value.ToString());
 						System.Data.DataRow newRow = ((System.Data.DataRowView)iTEMSBindingSource.Current).Row;
 
 						newRow.BeginEdit();
@@ -144,7 +144,7 @@ namespace VallaVan
 			if(tmpTaskType == "FTP Backup")
 			{
 					FTPForm tmpForm = new FTPForm();
-					string tmpString = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colSOURCE.Index].Value.ToString();
+					string tmpString = gridItems.DataRows[RowSelected].Cells[colSOURCE.Index].Value.ToString();
 					string tmpHost = tmpString.Substring(0,tmpString.IndexOf(" * "));
 					tmpString = tmpString.Substring(tmpString.IndexOf(" * ")+3);
 					string tmpUser = tmpString.Substring(0,tmpString.IndexOf(" * "));
@@ -161,33 +161,33 @@ namespace VallaVan
 					tmpForm.tbFolder.Text = tmpFolder;
 					tmpForm.tbPort.Text = tmpPort;
 					
-					tmpForm.tbDestination.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colDESTINATION.Index].Value.ToString();
-					tmpForm.tbPriority.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colPRIORITY.Index].Value.ToString();
-					tmpForm.tbTaskName.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKNAME.Index].Value.ToString();
-					tmpForm.rbOverwrite.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOVERWRITE.Index].Value;
-					tmpForm.rbRename.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colRENAME.Index].Value;
-					tmpForm.rbQuery.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colQUERY.Index].Value;
+					tmpForm.tbDestination.Text = gridItems.DataRows[RowSelected].Cells[colDESTINATION.Index].Value.ToString();
+					tmpForm.tbPriority.Text = gridItems.DataRows[RowSelected].Cells[colPRIORITY.Index].Value.ToString();
+					tmpForm.tbTaskName.Text = gridItems.DataRows[RowSelected].Cells[colTASKNAME.Index].Value.ToString();
+					tmpForm.rbOverwrite.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colOVERWRITE.Index].Value;
+					tmpForm.rbRename.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colRENAME.Index].Value;
+					tmpForm.rbQuery.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colQUERY.Index].Value;
 					if((tmpForm.rbOverwrite.Checked == false)	&& (tmpForm.rbRename.Checked == false) && (tmpForm.rbQuery.Checked == false))
 					{
 						tmpForm.rbOverwrite.Checked = true;
 					}
 
-					if (((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "always" || ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "")
+					if (gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "always" || gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "")
 					{
 						tmpForm.rbAlways.Checked = true;
 					}
-					else if (((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
+					else if (gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
 					{
 						tmpForm.rbNewer.Checked = true;
 					}
-					else if (((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
+					else if (gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
 					{
 						tmpForm.rbBigger.Checked = true;
 					}
 
 					if(tmpForm.ShowDialog() == DialogResult.OK)
 					{
-						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", ((CellRow)gridItems.DataRows[RowSelected]).Cells[colID.Index].Value.ToString());
+						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[RowSelected].Cells[colID.Index].Value.ToString());
 						System.Data.DataRow newRow = ((System.Data.DataRowView)iTEMSBindingSource.Current).Row;
 						tmpHost = tmpForm.tbHost.Text;
 						tmpFolder = tmpForm.tbFolder.Text;
@@ -234,7 +234,7 @@ namespace VallaVan
 			if(tmpTaskType == "FTP Upload")
 			{
 				FTPForm tmpForm = new FTPForm();
-				string tmpString = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colDESTINATION.Index].Value.ToString();
+				string tmpString = gridItems.DataRows[RowSelected].Cells[colDESTINATION.Index].Value.ToString();
 				string tmpHost = tmpString.Substring(0,tmpString.IndexOf(" * "));
 				tmpString = tmpString.Substring(tmpString.IndexOf(" * ")+3);
 				string tmpUser = tmpString.Substring(0,tmpString.IndexOf(" * "));
@@ -254,33 +254,33 @@ namespace VallaVan
 				tmpForm.Text = "Add FTP Upload task";
 		        tmpForm.lDestSource.Text = "Source";
 					
-				tmpForm.tbDestination.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colSOURCE.Index].Value.ToString();
-				tmpForm.tbPriority.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colPRIORITY.Index].Value.ToString();
-				tmpForm.tbTaskName.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKNAME.Index].Value.ToString();
-				tmpForm.rbOverwrite.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOVERWRITE.Index].Value;
-				tmpForm.rbRename.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colRENAME.Index].Value;
-				tmpForm.rbQuery.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colQUERY.Index].Value;
+				tmpForm.tbDestination.Text = gridItems.DataRows[RowSelected].Cells[colSOURCE.Index].Value.ToString();
+				tmpForm.tbPriority.Text = gridItems.DataRows[RowSelected].Cells[colPRIORITY.Index].Value.ToString();
+				tmpForm.tbTaskName.Text = gridItems.DataRows[RowSelected].Cells[colTASKNAME.Index].Value.ToString();
+				tmpForm.rbOverwrite.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colOVERWRITE.Index].Value;
+				tmpForm.rbRename.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colRENAME.Index].Value;
+				tmpForm.rbQuery.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colQUERY.Index].Value;
 				if((tmpForm.rbOverwrite.Checked == false)	&& (tmpForm.rbRename.Checked == false) && (tmpForm.rbQuery.Checked == false))
 				{
 					tmpForm.rbOverwrite.Checked = true;
 				}
 
-				if (((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "always" || ((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "")
+				if (gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "always" || gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "")
 				{
 					tmpForm.rbAlways.Checked = true;
 				}
-				else if (((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
+				else if (gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "newer")
 				{
 					tmpForm.rbNewer.Checked = true;
 				}
-				else if (((CellRow)gridItems.DataRows[RowSelected]).Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
+				else if (gridItems.DataRows[RowSelected].Cells[colOWROPTIONS.Index].Value.ToString() == "bigger")
 				{
 					tmpForm.rbBigger.Checked = true;
 				}
 
 				if(tmpForm.ShowDialog() == DialogResult.OK)
 				{
-					iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", ((CellRow)gridItems.DataRows[RowSelected]).Cells[colID.Index].Value.ToString());
+					iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[RowSelected].Cells[colID.Index].Value.ToString());
 					System.Data.DataRow newRow = ((System.Data.DataRowView)iTEMSBindingSource.Current).Row;
 					tmpHost = tmpForm.tbHost.Text;
 					tmpFolder = tmpForm.tbFolder.Text;
@@ -327,7 +327,7 @@ namespace VallaVan
 			if(tmpTaskType == "MySQL Backup")
 			{
 					DatabaseBackupForm tmpForm = new DatabaseBackupForm();
-					string tmpString = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colSOURCE.Index].Value.ToString();
+					string tmpString = gridItems.DataRows[RowSelected].Cells[colSOURCE.Index].Value.ToString();
 					string tmpHost = tmpString.Substring(0,tmpString.IndexOf(" - "));
 					tmpString = tmpString.Substring(tmpString.IndexOf(" - ")+3);
 					string tmpDatabase = tmpString.Substring(0,tmpString.IndexOf(" - "));
@@ -337,16 +337,16 @@ namespace VallaVan
 					string tmpPassword =  tmpString;
 					
 					tmpForm.tbDatabaseName.Text = tmpDatabase;
-					tmpForm.tbDestination.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colDESTINATION.Index].Value.ToString();
+					tmpForm.tbDestination.Text = gridItems.DataRows[RowSelected].Cells[colDESTINATION.Index].Value.ToString();
 					tmpForm.tbHost.Text = tmpHost;
 					tmpForm.tbPassword.Text = MyUtils.MyUtils.Unprotect(tmpPassword);
 					tmpForm.tbUserName.Text = tmpUsername;
-					tmpForm.tbPriority.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colPRIORITY.Index].Value.ToString();
-					tmpForm.tbTaskName.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKNAME.Index].Value.ToString();
+					tmpForm.tbPriority.Text = gridItems.DataRows[RowSelected].Cells[colPRIORITY.Index].Value.ToString();
+					tmpForm.tbTaskName.Text = gridItems.DataRows[RowSelected].Cells[colTASKNAME.Index].Value.ToString();
 
 					if(tmpForm.ShowDialog() == DialogResult.OK)
 					{
-						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", ((CellRow)gridItems.DataRows[RowSelected]).Cells[colID.Index].Value.ToString());
+						iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[RowSelected].Cells[colID.Index].Value.ToString());
 						System.Data.DataRow newRow = ((System.Data.DataRowView)iTEMSBindingSource.Current).Row;
 						
 						tmpHost = tmpForm.tbHost.Text;
@@ -377,14 +377,14 @@ namespace VallaVan
 			if(tmpTaskType == "Delete")
 			{
 				DeleteForm tmpForm = new DeleteForm();
-				tmpForm.tbSource.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colSOURCE.Index].Value.ToString();
-				tmpForm.tbPriority.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colPRIORITY.Index].Value.ToString();
-				tmpForm.tbTaskname.Text = ((CellRow)gridItems.DataRows[RowSelected]).Cells[colTASKNAME.Index].Value.ToString();
-				tmpForm.cbConfDel.Checked = (Boolean) ((CellRow)gridItems.DataRows[RowSelected]).Cells[colQUERY.Index].Value;
+				tmpForm.tbSource.Text = gridItems.DataRows[RowSelected].Cells[colSOURCE.Index].Value.ToString();
+				tmpForm.tbPriority.Text = gridItems.DataRows[RowSelected].Cells[colPRIORITY.Index].Value.ToString();
+				tmpForm.tbTaskname.Text = gridItems.DataRows[RowSelected].Cells[colTASKNAME.Index].Value.ToString();
+				tmpForm.cbConfDel.Checked = (Boolean) gridItems.DataRows[RowSelected].Cells[colQUERY.Index].Value;
 				
 				if(tmpForm.ShowDialog() == DialogResult.OK)
 				{	
-					iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", ((CellRow)gridItems.DataRows[RowSelected]).Cells[colID.Index].Value.ToString());
+					iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[RowSelected].Cells[colID.Index].Value.ToString());
 					System.Data.DataRow newRow = ((System.Data.DataRowView)iTEMSBindingSource.Current).Row;
 					newRow.BeginEdit();
 					newRow["SOURCE"] = tmpForm.tbSource.Text;
@@ -402,7 +402,7 @@ namespace VallaVan
 			if(tmpTaskType == "ZIP Compression")
 			{
 				ZipCompressForm	tmpForm = new ZipCompressForm();
-				iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", ((CellRow)gridItems.DataRows[RowSelected]).Cells[colID.Index].Value.ToString());
+				iTEMSBindingSource.Position = iTEMSBindingSource.Find("ID", gridItems.DataRows[RowSelected].Cells[colID.Index].Value.ToString());
 				System.Data.DataRow newRow = ((System.Data.DataRowView)iTEMSBindingSource.Current).Row;
 				
 				tmpForm.Taskname.Text = newRow["TASKNAME"].ToString();
@@ -432,18 +432,18 @@ namespace VallaVan
 				
 				string[] arrOptions = newRow["OPTIONS"].ToString().Split(new string[] { " * " }, StringSplitOptions.None);
 				try{
-					tmpForm.AllowSpanning.Checked = (arrOptions[0].ToString().Trim() == "spanning")?true:false;
-					tmpForm.SplitSize.Text = arrOptions[1].ToString().Trim();
-					tmpForm.SplitUnit.Text = arrOptions[2].ToString().Trim();
-					tmpForm.SplitNameFormat.Text = arrOptions[3].ToString().Trim();
-					tmpForm.Comment.Text = arrOptions[4].ToString().Trim();
-					tmpForm.CompressionLevel.Text = arrOptions[5].ToString().Trim();
-					tmpForm.CompressionMethod.Text = arrOptions[6].ToString().Trim();
-					tmpForm.EncryptionPassword.Text = MyUtils.MyUtils.Unprotect(arrOptions[7].ToString().Trim());
-					tmpForm.EncryptionMethod.Text = arrOptions[8].ToString().Trim();
-					tmpForm.EncryptionStrength.Text = arrOptions[9].ToString().Trim();
+					tmpForm.AllowSpanning.Checked = arrOptions[0].Trim() == "spanning";
+					tmpForm.SplitSize.Text = arrOptions[1].Trim();
+					tmpForm.SplitUnit.Text = arrOptions[2].Trim();
+					tmpForm.SplitNameFormat.Text = arrOptions[3].Trim();
+					tmpForm.Comment.Text = arrOptions[4].Trim();
+					tmpForm.CompressionLevel.Text = arrOptions[5].Trim();
+					tmpForm.CompressionMethod.Text = arrOptions[6].Trim();
+					tmpForm.EncryptionPassword.Text = MyUtils.MyUtils.Unprotect(arrOptions[7].Trim());
+					tmpForm.EncryptionMethod.Text = arrOptions[8].Trim();
+					tmpForm.EncryptionStrength.Text = arrOptions[9].Trim();
 					
-					string tmpOwr = arrOptions[10].ToString().Trim();
+					string tmpOwr = arrOptions[10].Trim();
 					if(tmpOwr == "update" || tmpOwr == "")
 					{
 						tmpForm.rbUpdate.Checked = true;
@@ -481,7 +481,7 @@ namespace VallaVan
 						newRow["OWROPTIONS"] = "bigger";
 					}
 					
-					string tmpSp = (tmpForm.AllowSpanning.Checked == true)?"spanning":"no-spanning";
+					string tmpSp = tmpForm.AllowSpanning.Checked?"spanning":"no-spanning";
 					string tmpPw = (tmpForm.EncryptionPassword.Text.Length == 0)?"empty-password":MyUtils.MyUtils.Protect(tmpForm.EncryptionPassword.Text);
 					string tmpOwr = "update";
 					if(tmpForm.rbUpdate.Checked == true)
