@@ -102,25 +102,21 @@ namespace VallaVan
                 if (form.tbPass.Text != "") sPass = MyUtils.MyUtils.Protect(form.tbPass.Text);
                 else sPass = "pass-empty";
                 string sPort = form.tbPort.Text;
-                string sUpladMode = "always";
-                if (form.rbAlways.Checked) sUpladMode = "always";
-                else if (form.rbNewer.Checked) sUpladMode = "newer";
-                else if (form.rbBigger.Checked) sUpladMode = "bigger";
-
-                bool Enable = true;
-
-                string Destination = form.tbDestination.Text;
+                string owrOptions = "always";
+                if (form.rbAlways.Checked) owrOptions = "always";
+                else if (form.rbNewer.Checked) owrOptions = "newer";
+                else if (form.rbBigger.Checked) owrOptions = "bigger";
 
                 // The third argument joins host, user, password, folder and port in that order
                 // with " * ". Reordering these breaks any reader that splits this string by
                 // position.
                 UlozData(
-                    Enable,
-                    Destination,
+                    true,
+                    form.tbDestination.Text,
                     sFtp + " * " + sUser + " * " + sPass + " * " + sFolder + " * " + sPort,
                     form.rbOverwrite.Checked, form.rbRename.Checked, form.rbQuery.Checked,
                     form.tbPriority.Text, "FTP Upload", form.tbTaskName.Text,
-                    sUpladMode, "");
+                    owrOptions, "");
 
             }
             form.Dispose();
@@ -136,10 +132,10 @@ namespace VallaVan
             form.Priority.Text = this.DefaultPriority;
             // Cancel ends here and nothing is saved. Any other result adds the task.
             if (form.ShowDialog() == DialogResult.Cancel) { form.Dispose(); return; }
-            string sUpladMode = "always";
-            if (form.rbAlways.Checked) sUpladMode = "always";
-            else if (form.rbNewer.Checked) sUpladMode = "newer";
-            else if (form.rbBigger.Checked) sUpladMode = "bigger";
+            string owrOptions = "always";
+            if (form.rbAlways.Checked) owrOptions = "always";
+            else if (form.rbNewer.Checked) owrOptions = "newer";
+            else if (form.rbBigger.Checked) owrOptions = "bigger";
 
             string spanning = form.AllowSpanning.Checked ? "spanning" : "no-spanning";
             string sPassword = form.EncryptionPassword.Text.Length == 0 ? "empty-password" : MyUtils.MyUtils.Protect(form.EncryptionPassword.Text);
@@ -147,28 +143,17 @@ namespace VallaVan
             if (form.rbUpdate.Checked) sZIPChangedFilesMode = "update";
             else if (form.rbDelete.Checked) sZIPChangedFilesMode = "delete";
             else if (form.rbConfirmDelete.Checked) sZIPChangedFilesMode = "confirm";
-
-            bool Enable = true;
-            string Source = form.SourceFolder.Text;
-            string sDestination = form.DestinationZIP.Text;
-            bool bOverwrite = form.rbOverwrite.Checked;
-            bool bRename = form.rbRename.Checked;
-            bool bAsk = form.rbAsk.Checked;
-            string Priority = form.Priority.Text;
-            string TaskType = "ZIP Compression";
-            string MyName = form.Taskname.Text;
-            string UploadMode = sUpladMode;
             // Eleven fields in fixed order. With defaults, no spanning, no password and an empty
             // comment this gives "no-spanning * 0 * MB * default *  * normal * Deflated *
             // empty-password * No encryption * 128 * update".
-            string other = spanning + " * " + form.SplitSize.Text + " * " + form.SplitUnit.Text + " * " + form.SplitNameFormat.Text + " * "
+            string options = spanning + " * " + form.SplitSize.Text + " * " + form.SplitUnit.Text + " * " + form.SplitNameFormat.Text + " * "
                     + form.Comment.Text + " * " + form.CompressionLevel.Text + " * " +
                     form.CompressionMethod.Text + " * " + sPassword + " * " + form.EncryptionMethod.Text + " * " + form.EncryptionStrength.Text + " * " + sZIPChangedFilesMode;
 
 
-            UlozData(Enable, Source, sDestination, bOverwrite, bRename, bAsk,
-                Priority, TaskType, MyName, UploadMode,
-                other);
+            UlozData(true, form.SourceFolder.Text, form.DestinationZIP.Text, form.rbOverwrite.Checked, form.rbRename.Checked, form.rbAsk.Checked,
+                form.Priority.Text, "ZIP Compression", form.Taskname.Text, owrOptions,
+                options);
             form.Dispose();
         }
 
