@@ -1,8 +1,6 @@
 using System;
 using System.Data;
 using System.Text;
-using version = System.Reflection.Assembly;
-using versionInfo = System.Diagnostics.FileVersionInfo;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using Xceed.Grid;
@@ -12,7 +10,6 @@ using Xceed.FileSystem;
 using Xceed.Zip;
 using Xceed.Compression;
 using AMS.Profile;
-using System.Text;
 using Microsoft.VisualBasic;
 using System.Security.Cryptography;
 using ShellLib;
@@ -257,20 +254,20 @@ namespace VallaVan
             d.tbDestination.Text = DefaultDestination;
             if (d.ShowDialog() == DialogResult.OK)
             {
-                string optItmsString = "always";
+                string owrOptions = "always";
                 if (d.rbAlways.Checked)
                 {
-                    optItmsString = "always";
+                    owrOptions = "always";
                 }
                 else if (d.rbNewer.Checked)
                 {
-                    optItmsString = "newer";
+                    owrOptions = "newer";
                 }
                 else if (d.rbBigger.Checked)
                 {
-                    optItmsString = "bigger";
+                    owrOptions = "bigger";
                 }
-                UlozData(true, d.tbSource.Text, d.tbDestination.Text, d.rbOverwrite.Checked, d.rbRename.Checked, d.rbAsk.Checked, d.tbPriority.Text, "Copy", d.tbTaskName.Text, optItmsString, "");                
+                UlozData(true, d.tbSource.Text, d.tbDestination.Text, d.rbOverwrite.Checked, d.rbRename.Checked, d.rbAsk.Checked, d.tbPriority.Text, "Copy", d.tbTaskName.Text, owrOptions, "");                
             }
         }
 
@@ -314,20 +311,20 @@ namespace VallaVan
             d.tbDestination.Text = DefaultDestination;
             if (d.ShowDialog() == DialogResult.OK)
             {
-                string optItmsString = "always";
+                string owrOptions = "always";
                 if (d.rbAlways.Checked)
                 {
-                    optItmsString = "always";
+                    owrOptions = "always";
                 }
                 else if (d.rbNewer.Checked)
                 {
-                    optItmsString = "newer";
+                    owrOptions = "newer";
                 }
                 else if (d.rbBigger.Checked)
                 {
-                    optItmsString = "bigger";
+                    owrOptions = "bigger";
                 }
-                UlozData(true, d.tbSource.Text, d.tbDestination.Text, d.rbOverwrite.Checked, d.rbRename.Checked, d.rbAsk.Checked, d.tbPriority.Text, "Copy", d.tbTaskName.Text, optItmsString, "");
+                UlozData(true, d.tbSource.Text, d.tbDestination.Text, d.rbOverwrite.Checked, d.rbRename.Checked, d.rbAsk.Checked, d.tbPriority.Text, "Copy", d.tbTaskName.Text, owrOptions, "");
 
             }
         }
@@ -383,10 +380,10 @@ namespace VallaVan
                 return;
             }
             int active = 0;
-            int r2;
-            for (r2 = 0; r2 < this.gridItems.DataRows.Count; r2++)
+            int row;
+            for (row = 0; row < this.gridItems.DataRows.Count; row++)
             {
-                if (gridItems.DataRows[r2].Cells[colACTIVE.Index].Value.ToString() == "True")
+                if (gridItems.DataRows[row].Cells[colACTIVE.Index].Value.ToString() == "True")
                 {
                     active++;
                 }
@@ -397,15 +394,15 @@ namespace VallaVan
                 return;
             }
 
-            Registry r3 = new Registry();
+            Registry registry = new Registry();
             ProgressForm pForm = new ProgressForm();            
             this.Hide();            
             try
             {
                 
-                if (r3.GetValue("Settings", "DestinationSizeUpdate") != null)
+                if (registry.GetValue("Settings", "DestinationSizeUpdate") != null)
                 {
-                    pForm.DestinationSizeUpdate = int.Parse(r3.GetValue("Settings", "DestinationSizeUpdate").ToString());
+                    pForm.DestinationSizeUpdate = int.Parse(registry.GetValue("Settings", "DestinationSizeUpdate").ToString());
                 }
                 else
                 {
@@ -429,7 +426,6 @@ namespace VallaVan
 
         private void SetUICulture(string culture)
         {
-            ResourceManager resman = new ResourceManager(GetType());
             try
             {
                 Thread.CurrentThread.CurrentUICulture = new CultureInfo(culture);
@@ -454,7 +450,6 @@ namespace VallaVan
 
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Registry r = new Registry();
             this.iTEMSBindingSource.EndEdit();
             this.iTEMSTableAdapter.Update(this.dataDataSet);
             this.dataDataSet.AcceptChanges();
@@ -582,7 +577,7 @@ namespace VallaVan
                 string Host = f1.tbHost.Text;
                 string User;
                 string Password;
-                string Destination = f1.tbFolder.Text;
+                string Folder = f1.tbFolder.Text;
                 User = f1.tbUser.Text;
                 if (f1.tbPass.Text != "")
                 {
@@ -593,20 +588,20 @@ namespace VallaVan
                     Password = "pass-empty";
                 }
                 string Port = f1.tbPort.Text;
-                string optItmsString = "always";
+                string owrOptions = "always";
                 if (f1.rbAlways.Checked)
                 {
-                    optItmsString = "always";
+                    owrOptions = "always";
                 }
                 else if (f1.rbNewer.Checked)
                 {
-                    optItmsString = "newer";
+                    owrOptions = "newer";
                 }
                 else if (f1.rbBigger.Checked)
                 {
-                    optItmsString = "bigger";
+                    owrOptions = "bigger";
                 }
-                UlozData(true, Host + " * " + User + " * " + Password + " * " + Destination + " * " + Port,  f1.tbDestination.Text, f1.rbOverwrite.Checked, f1.rbRename.Checked, f1.rbQuery.Checked, f1.tbPriority.Text, "FTP Backup", f1.tbTaskName.Text, optItmsString, "");
+                UlozData(true, Host + " * " + User + " * " + Password + " * " + Folder + " * " + Port,  f1.tbDestination.Text, f1.rbOverwrite.Checked, f1.rbRename.Checked, f1.rbQuery.Checked, f1.tbPriority.Text, "FTP Backup", f1.tbTaskName.Text, owrOptions, "");
             }
         }
 
